@@ -1,0 +1,137 @@
+using UnityEngine;
+
+public class open8_1_l9 : MonoBehaviour {
+
+
+	public bool selected;
+
+	public GameObject Click_Particles;
+
+	public AudioClip click;
+	
+	public GameObject t8;
+
+	public GameObject t8_1;
+	
+	
+	public Transform Pare;
+
+	public Transform Pare_1;
+	
+	public GameObject groundhit3;
+
+	public AudioClip getPare;
+	
+	public bool zaglushka = false;
+
+
+	public void Show2(){
+		if(selected == false){
+			selected = true;
+		}
+	}
+
+	void  Start (){
+
+	}
+
+	void OnMouseDown() {
+
+		Instantiate(Click_Particles,transform.position,Quaternion.identity);
+		
+
+		
+		audio.PlayOneShot(click,2.1f);
+		
+		GameManager9.ClickCount9 += 1;
+		
+		
+		light.enabled = true;
+		
+		light.color = Color.cyan;
+		
+	}
+
+	void OnCollisionEnter(){
+
+
+		rigidbody.useGravity = true;
+
+		Destroy(GetComponent("CollisionSound"));
+		Destroy(GetComponent("open8_1_l9"));
+	}
+
+	void Update(){
+
+		if(selected==true)
+		{
+		
+			if(Input.GetMouseButtonDown(0))
+			{
+				
+				Ray ray01 = Camera.main.ScreenPointToRay(Input.mousePosition);
+				
+				
+				RaycastHit hit;
+				
+				if (Physics.Raycast (ray01,out hit,100))
+				{
+					
+					if(hit.collider.gameObject.tag == "Finish")
+					{
+						if(hit.collider.gameObject.name == "Ta8")
+						{
+							
+							hit.collider.rigidbody.useGravity = true;
+							
+							collider.enabled = true;
+							
+							
+							Instantiate(groundhit3,transform.position,Quaternion.identity);
+							Instantiate(groundhit3,Pare.position,Quaternion.identity);
+							
+
+							light.color = Color.green;
+
+							t8.light.enabled = true;
+							t8.light.color = Color.green;
+
+							Destroy(t8.light,2F);
+							
+							Destroy(light,2F);
+
+							audio.PlayOneShot(getPare,2.1f);
+							
+							rigidbody.useGravity = true;
+							
+							zaglushka = true;
+							
+							Destroy(t8.GetComponent("open8_l9"));
+							
+							Destroy( GetComponent("open8_1_l9"));
+							
+							zaglushka = true;
+						} 
+						else if(hit.collider.gameObject.name == "Ta8_1")
+						{
+							
+							selected = true;
+						}
+						
+						else if(zaglushka == false && hit.collider.gameObject.name != "Ta8_1")
+						{
+							
+							selected = false;
+							
+							light.enabled = false;
+						}		
+						
+						
+					}
+				}
+			}
+		}
+
+	}
+
+}

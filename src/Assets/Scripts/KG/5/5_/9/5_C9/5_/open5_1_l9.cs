@@ -1,0 +1,100 @@
+using UnityEngine;
+
+public class open5_1_l9 : MonoBehaviour
+{
+	public bool selected;
+	public GameObject Click_Particles;
+	public AudioClip click;
+	public GameObject t5;
+	public GameObject t5_1;
+	public Transform Pare;
+	public Transform Pare_1;
+	public GameObject groundhit3;
+	public AudioClip getPare;
+	public bool zaglushka = false;
+	
+	public void Show2()
+	{
+		
+		if(selected == false)
+		{
+			selected =  true;
+		}
+	}
+	
+	void Start ()
+	{
+		
+	}
+	
+	void OnCollisionEnter()
+	{
+		rigidbody.useGravity = true;
+		Destroy(GetComponent("CollisionSound"));
+		Destroy(GetComponent("open5_1_l9"));
+	}
+	void OnMouseDown()
+	{
+		Instantiate(Click_Particles, transform.position, Quaternion.identity);
+		audio.PlayOneShot(click, 2.1f);
+		GameManager9.ClickCount9 ++;
+		GameManager9.startTime9 += -10;
+		light.enabled = true;
+		light.color = Color.cyan;
+	}
+	
+	void Update()
+	{
+		if(selected)
+		{
+			
+			if(Input.GetMouseButtonDown(0))
+			{
+				// 1
+				Ray myRay = Camera.main.ScreenPointToRay(Input.mousePosition);
+				RaycastHit myHit;
+				
+				// 2
+				if(Physics.Raycast(myRay, out myHit, 100))
+				{
+					// 3
+					if(myHit.collider.gameObject.tag == "Finish" )
+					{
+						if(myHit.collider.gameObject.name == "Ta5")
+						{
+							//master card
+							collider.enabled = true;
+							//Signal
+							Instantiate(groundhit3, transform.position, Quaternion.identity);
+							Instantiate(groundhit3, Pare.position, Quaternion.identity);
+							//first card
+							light.color = Color.green;
+							light.enabled = true;
+							//seconde card
+							t5.light.enabled = true;
+							t5.light.color = Color.green;
+							Destroy(t5.light, 2);
+							Destroy(light, 2);
+							audio.PlayOneShot(getPare, 2.1f);
+							rigidbody.useGravity = true;
+							myHit.collider.rigidbody.useGravity = true;
+							Destroy (t5.GetComponent("open5_l9"));
+							Destroy(GetComponent("open5_1_l9"));
+							zaglushka = true;
+						}
+						else if(myHit.collider.gameObject.name == "Ta5_1")
+						{
+							selected =  true;
+						}
+						else if(zaglushka == false && myHit.collider.gameObject.name != "Ta5_1")
+						{
+							selected =  false;
+							light.enabled = false;
+						}
+					}
+					
+				}
+			}
+		}
+	}
+}

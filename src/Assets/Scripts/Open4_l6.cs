@@ -1,0 +1,92 @@
+using UnityEngine;
+
+public class open4_1_l6: MonoBehaviour {
+	public bool selected;
+	public GameObject Click_Particles;
+	public AudioClip click;
+	public GameObject t1,t1_1;
+	public Transform Pare, Pare_1;
+	public GameObject groundhit3;
+	public AudioClip getPare;
+	public bool zaglushka;
+	
+	public void Show2 (){
+		
+		if (selected == false){
+			selected = true;
+		}
+		
+	}
+	
+	
+	
+	void Start () {
+	
+	}
+
+	void OnCollisionEnter(){
+		rigidbody.useGravity = true;
+		Destroy(GetComponent("open4_1_l6"));
+	}
+		
+	void OnMouseDown () {
+		Instantiate(Click_Particles, transform.position, Quaternion.identity);
+		animation.Play("Card_open");
+		audio.PlayOneShot(click, 2.1f);
+		GameManager6.ClickCount6 ++;
+		light.enabled = true;
+		light.color = Color.cyan;
+			
+	}
+	
+	
+	
+	void Update () {
+		if (GameObject.Find("ice_8") != null){
+			t1_1.collider.enabled = false;
+		}
+		else{
+			t1_1.collider.enabled = true;
+		}
+		if (selected == true){
+			if(Input.GetMouseButtonDown(0)){//0 - левая кнопка мыши
+				Ray raytoche = Camera.main.ScreenPointToRay(Input.mousePosition);
+				RaycastHit ray;
+				if (Physics.Raycast(raytoche, out ray, 100.0f)){
+					if (ray.collider.gameObject.tag == "Finish"){
+						if (ray.collider.gameObject.name == "Ta4"){
+							collider.enabled = true;
+							Instantiate(groundhit3, transform.position, Quaternion.identity);
+							Instantiate(groundhit3, Pare.position, Quaternion.identity);
+							light.color = Color.green;
+							light.enabled = true;
+							t1.light.enabled = true;
+							t1.light.color = Color.green;
+							Destroy(t1.light, 2);
+							Destroy(light, 2);
+							audio.PlayOneShot(getPare, 2.1f);
+							rigidbody.useGravity = true;
+							ray.collider.rigidbody.useGravity = true;
+							Pare.GetComponent<Animator>().enabled = false;
+							
+							Destroy(t1.GetComponent("open4_l6"));
+							Destroy(GetComponent("open4_1_l6"));
+							zaglushka = true;
+						}
+						else if (ray.collider.gameObject.name == "Ta4_1"){
+							animation.Play("Card_open");
+							selected =true;
+							
+						}
+						else if (zaglushka != true && ray.collider.gameObject.name != "Ta4_1"){  
+							animation.Play("Card_close");
+							selected =false;
+							light.enabled = false;	
+						}
+						
+					}	
+				}
+			}
+		}			
+	}
+}

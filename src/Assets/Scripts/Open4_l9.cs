@@ -1,0 +1,82 @@
+using UnityEngine;
+
+public class open4_1_l9: MonoBehaviour {
+	public bool selected;
+	public GameObject Click_Particles;
+	public AudioClip click;
+	public GameObject t4, t4_1;
+	public Transform Pare, Pare_1;
+	public GameObject groundhit3;
+	public AudioClip getPare;
+	public bool zaglushka;
+	
+	public void Show2 (){
+		
+		if (selected == false){
+			selected = true;
+		}
+		
+	}
+	
+	
+	
+	void Start () {
+	
+	}
+
+	void OnMouseDown () {
+		Instantiate(Click_Particles, transform.position, Quaternion.identity);
+		audio.PlayOneShot(click, 2.1f);
+		GameManager9.ClickCount9 ++;
+		light.enabled = true;
+		light.color = Color.cyan;
+		
+	}
+
+	
+	void OnCollisionEnter(){
+		rigidbody.useGravity = true;
+		Destroy(GetComponent("CollisionSound"));
+		Destroy(GetComponent("open4_1_l9"));
+	}
+	
+	void Update () {
+		if (selected == true){
+			if(Input.GetMouseButtonDown(0)){//0 - левая кнопка мыши
+				Ray raytoche = Camera.main.ScreenPointToRay(Input.mousePosition);
+				RaycastHit ray;
+				if (Physics.Raycast(raytoche, out ray, 100.0f)){
+					if (ray.collider.gameObject.tag == "Finish"){
+						if (ray.collider.gameObject.name == "Ta4"){
+							collider.enabled = true;
+							Instantiate(groundhit3, transform.position, Quaternion.identity);
+							Instantiate(groundhit3, Pare.position, Quaternion.identity);
+							light.color = Color.green;
+							light.enabled = true;
+							t4.light.enabled = true;
+							t4.light.color = Color.green;
+							Destroy(t4.light, 2);
+							Destroy(light, 2);
+							audio.PlayOneShot(getPare, 2.1f);
+							rigidbody.useGravity = true;
+							ray.collider.rigidbody.useGravity = true;
+
+							Destroy(t4.GetComponent("open4_l9"));
+							Destroy(GetComponent("open4_1_l9"));
+							zaglushka = true;
+						}
+						else if (ray.collider.gameObject.name == "Ta4_1"){
+							selected =true;
+							
+						}
+						else if (zaglushka != true && ray.collider.gameObject.name != "Ta4_1"){  
+							selected =false;
+							light.enabled = false;	
+						}
+						
+					}	
+				}
+			}
+		}			
+	}
+}

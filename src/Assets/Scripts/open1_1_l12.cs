@@ -1,0 +1,103 @@
+using UnityEngine;
+
+public class open1_1_l12 : MonoBehaviour {
+	public bool selected = false;
+	public GameObject Click_Particles;
+	public AudioClip click;
+	public GameObject t1;
+	public GameObject t1_1;
+	public Transform Pare;
+	public Transform Pare_1;
+	public GameObject groundhit3;
+	public AudioClip getPare;
+	public bool zaglushka=false;
+	public void Show2 () {
+		if (selected == false)
+		{
+			selected=true;
+		}
+		
+	}
+	// Use this for initialization
+	void Start () {
+	
+	}
+	void OnCollisionEnter () {	
+		
+		rigidbody.useGravity = true;
+		
+		Pare_1.GetComponent<Animator>().enabled = false;
+		
+		Destroy (GetComponent("open1_1_l12"));
+	}
+	void OnMouseDown () {
+		Instantiate (Click_Particles,transform.position, Quaternion.identity);
+		
+		animation.Play("Card_open");
+		audio.PlayOneShot(click, 2.1F);
+		GameManager12.ClickCount12++;
+		light.enabled = true;
+		light.color = Color.cyan;
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		if (selected)
+		{
+			if(Input.GetMouseButtonDown(0))
+			{
+				Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+				RaycastHit hit;
+				if(Physics.Raycast(ray, out hit, 100))
+				  {
+					if(hit.collider.gameObject.tag == "Finish")
+					{
+					if (hit.collider.gameObject.name == "Ta1")
+					{
+					collider.enabled = true;
+					Instantiate (groundhit3,transform.position, Quaternion.identity);
+					Instantiate (groundhit3,Pare.position, Quaternion.identity);
+					light.color = Color.green;
+					light.enabled =true;
+					t1.light.enabled =true;
+					t1.light.color = Color.green;
+					Destroy (t1.light,2);
+					Destroy (light,2);
+					audio.PlayOneShot(getPare, 2.1F);	
+					rigidbody.useGravity = true;
+					hit.collider.rigidbody.useGravity = true;
+					Pare_1.GetComponent<Animator>().enabled = false;
+					
+					Destroy (t1.GetComponent("open1_l12"));
+					
+					Destroy (GetComponent("open1_1_l12"));
+					zaglushka =true;
+					}
+					
+					
+					
+					
+					if (hit.collider.gameObject.name == "Ta1_1")
+					{
+						animation.Play("Card_open");
+						selected=true;
+					}
+				
+				if (zaglushka!=true)
+				{
+				 if (hit.collider.gameObject.name != "Ta1_1")
+					{
+						
+						animation.Play("Card_close");
+						selected=false;
+						light.enabled= false;
+					}
+				}
+				}
+			  
+			 
+			  }
+			}
+		}
+	}
+}

@@ -1,0 +1,151 @@
+using UnityEngine;
+
+public class open3_2_l9 : MonoBehaviour {
+	
+	public bool selected;
+	
+	public GameObject Click_Particles;
+	
+	public AudioClip click;
+	
+	public GameObject t3;	
+	public GameObject t3_1;
+	public GameObject t3_2;
+	public GameObject t3_3;
+	
+			public Transform Pare;
+			public Transform Pare_1;
+			public Transform Pare_2;
+		public Transform Pare_3;	
+		
+		public GameObject groundhit3;	
+	public AudioClip getPare;
+	
+	public bool zaglushka;
+	
+	public void Show2()
+	{
+	
+		if (!selected)
+		{
+
+			selected = true;
+		}
+	}
+	
+	void Start () {
+	
+	}
+
+ void OnCollisionEnter() {
+     rigidbody.useGravity = true;
+ 		Destroy(GetComponent("CollisionSound"));
+ 		Destroy(GetComponent("open3_2_l9"));
+
+ }	
+	
+	void OnMouseDown() {	
+		Instantiate(Click_Particles, transform.position, Quaternion.identity);
+		
+		
+    audio.PlayOneShot(click, 2.1F);
+	
+	GameManager9.ClickCount9 ++;
+	
+				light.enabled = true;
+		light.color = Color.cyan;
+	
+     }
+	
+	void Update () {
+		    if (selected && Input.GetMouseButtonDown(0)){
+     
+         
+       Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
+    RaycastHit hit;
+     
+    if(Physics.Raycast(ray,out hit, 100)){
+    //если причина стрельбы раффом является соседней карточкой с тем же именем, но имеющий паре, то выполняем проверку на расположение парного объекта
+		if(hit.collider.gameObject.tag == "Finish" && hit.collider.gameObject.name == "Ta3"){
+			collider.enabled = true;
+			Instantiate(groundhit3, transform.position, Quaternion.identity);
+			Instantiate(groundhit3, Pare.position, Quaternion.identity); 
+			light.color = Color.green;
+			light.enabled = true;
+			t3.light.enabled = true;
+			t3.light.color = Color.green;
+			Destroy(t3.light, 2);
+			Destroy(light, 2);
+			audio.PlayOneShot(getPare, 2.1F);
+			rigidbody.useGravity = true;
+				
+
+
+		hit.collider.rigidbody.useGravity = true;
+		
+		Destroy(t3.GetComponent("open3_l9"));
+		Destroy(GetComponent("open3_2_l9"));
+		zaglushka = true;
+		}
+			if(hit.collider.gameObject.tag == "Finish" && hit.collider.gameObject.name == "Ta3_1"){
+			collider.enabled = true;
+			Instantiate(groundhit3, transform.position, Quaternion.identity);
+			Instantiate(groundhit3, Pare_1.position, Quaternion.identity); 
+			light.color = Color.green;
+			light.enabled = true;
+			t3_1.light.enabled = true;
+			t3_1.light.color = Color.green;
+			Destroy(t3_1.light, 2);
+			Destroy(light, 2);
+			audio.PlayOneShot(getPare, 2.1F);
+			rigidbody.useGravity = true;
+				
+
+
+		hit.collider.rigidbody.useGravity = true;
+		
+		Destroy(t3_1.GetComponent("open3_1_l9"));
+		Destroy(GetComponent("open3_2_l9"));
+		zaglushka = true;
+		}
+		if(hit.collider.gameObject.tag == "Finish" )
+	{		
+
+						if(hit.collider.gameObject.name == "Ta3_3"){
+			collider.enabled = true;
+			Instantiate(groundhit3, transform.position, Quaternion.identity);
+			Instantiate(groundhit3, Pare_3.position, Quaternion.identity); 
+			light.color = Color.green;
+			light.enabled = true;
+			t3_3.light.enabled = true;
+			t3_3.light.color = Color.green;
+			Destroy(t3_3.light, 2);
+			Destroy(light, 2);
+			audio.PlayOneShot(getPare, 2.1F);
+			rigidbody.useGravity = true;
+				
+
+
+		hit.collider.rigidbody.useGravity = true;
+		
+		Destroy(t3_3.GetComponent("open3_3_l9"));
+		Destroy(GetComponent("open3_2_l9"));
+		zaglushka = true;
+		}
+				
+			
+			else if(hit.collider.gameObject.name =="Ta3_2"){
+			selected = true;	
+			}
+				
+				else if(!zaglushka && hit.collider.gameObject.name !="Ta3_2"){
+					selected = false;
+					light.enabled = false;
+				}
+
+	}		
+		}
+		
+}
+	}
+}

@@ -1,0 +1,606 @@
+using UnityEngine;
+using System.Collections;
+public class Settings : MonoBehaviour {
+
+	
+	public GUISkin settings;
+	public AudioClip pause;
+	public AudioClip go;
+	private GrayscaleEffect blur;
+	private bool goodToggle;
+	private bool perfectToggle;
+	private bool fantasticToggle;
+	private bool soundToggle;
+	private bool restart;
+	public int window;
+	public static bool windowoff;
+	private Rot rot;
+	public GameObject PauseMesh;
+	public AudioClip select;
+	public GameObject load;
+	
+	// Use this for initialization
+	void Start () 
+	{
+		windowoff=false;
+		load.SetActive(false);
+		blur=GetComponent<GrayscaleEffect>();
+		rot=GetComponent<Rot>();
+		window=1;
+		audio.loop=true;
+		audio.clip=go;
+		audio.Play();
+		PauseMesh.SetActive(false);
+		if(restart)
+		{
+		GameManager.curCount=0;
+		GameManager.ClickCount=0;
+		}
+		
+	}
+	
+	// Update is called once per frame
+	void Update () 
+	{
+	}
+	void OnGUI()
+	{
+		
+		GUI.skin=settings;
+		
+		if(window==1)
+		{
+			if (PlayerPrefs.GetInt("ru") == 1)
+			{
+				if(GUI.Button(new Rect(Screen.width-227,0,227,82), "Заново", "Butt"))
+				
+				{
+					Application.LoadLevel("Level1");
+					Trigger.LevelDone=false;
+					DetonateIt.LevelDoneB=false;
+					Trigger.LevelDoneA=false;
+					GameManager.LevelDoneC=false;
+					restart=!restart;
+					GameManager.curCount=0;
+					GameManager.ClickCount=0;
+					Time.timeScale=1;
+				}
+			}
+			if (PlayerPrefs.GetInt("en") == 1)
+			{
+				if(GUI.Button(new Rect(Screen.width-227,0,227,82), "Restart", "Butt"))
+				
+				{
+					Application.LoadLevel("Level1");
+					Trigger.LevelDone=false;
+					DetonateIt.LevelDoneB=false;
+					Trigger.LevelDoneA=false;
+					GameManager.LevelDoneC=false;
+					restart=!restart;
+					GameManager.curCount=0;
+					GameManager.ClickCount=0;
+					Time.timeScale=1;
+				}
+			}
+			if (PlayerPrefs.GetInt("de") == 1)
+			{
+				if(GUI.Button(new Rect(Screen.width-227,0,227,82), "Nochmals", "Butt"))
+				
+				{
+					Application.LoadLevel("Level1");
+					Trigger.LevelDone=false;
+					DetonateIt.LevelDoneB=false;
+					Trigger.LevelDoneA=false;
+					GameManager.LevelDoneC=false;
+					restart=!restart;
+					GameManager.curCount=0;
+					GameManager.ClickCount=0;
+					Time.timeScale=1;
+				}
+			}
+			if (PlayerPrefs.GetInt("ru") == 1)
+			{
+				if(GUI.Button(new Rect(Screen.width-227,82,227,53), "Настройки", "Butt2")
+				   &&windowoff==false)
+				
+				{
+					window=2;
+					audio.loop=true;
+					audio.clip=pause;
+					audio.Play();
+					audio.PlayOneShot(select,0.7f);
+					blur.enabled=true;
+					rot.enabled=false;
+					Time.timeScale=0;
+					PauseMesh.SetActive(true);
+				}
+			}
+			if (PlayerPrefs.GetInt("en") == 1)
+			{
+				if(GUI.Button(new Rect(Screen.width-227,82,227,53), "Settings", "Butt2")
+				   &&windowoff==false)
+				
+				{
+					window=2;
+					audio.loop=true;
+					audio.clip=pause;
+					audio.Play();
+					audio.PlayOneShot(select,0.7f);
+					blur.enabled=true;
+					rot.enabled=false;
+					Time.timeScale=0;
+					PauseMesh.SetActive(true);
+				}
+			}
+			if (PlayerPrefs.GetInt("de") == 1)
+			{
+				if(GUI.Button(new Rect(Screen.width-227,82,227,53), "Einstellungen", "Butt2")
+				   &&windowoff==false)
+				
+				{
+					window=2;
+					audio.loop=true;
+					audio.clip=pause;
+					audio.Play();
+					audio.PlayOneShot(select,0.7f);
+					blur.enabled=true;
+					rot.enabled=false;
+					Time.timeScale=0;
+					PauseMesh.SetActive(true);
+				}
+			}
+			if (PlayerPrefs.GetInt("ru") == 1)
+			{
+				if(GUI.Button(new Rect(Screen.width-227,135,227,106), "Супер","Butt3"))
+				{
+					audio.PlayOneShot(select,0.7f);
+					if(windowoff==false)
+					{
+						
+						window=3;
+						audio.loop=true;
+						audio.clip=pause;
+						audio.Play();
+						audio.PlayOneShot(select,0.7f);
+						blur.enabled=true;
+						rot.enabled=false;
+						Time.timeScale=0;
+						PauseMesh.SetActive(true);
+						Time.timeScale=0;
+					}
+				}
+			}
+			if (PlayerPrefs.GetInt("en") == 1)
+			{
+				if(GUI.Button(new Rect(Screen.width-227,135,227,106), "Super","Butt3"))
+				{
+					audio.PlayOneShot(select,0.7f);
+					if(windowoff==false)
+					{
+						
+						window=3;
+						audio.loop=true;
+						audio.clip=pause;
+						audio.Play();
+						audio.PlayOneShot(select,0.7f);
+						blur.enabled=true;
+						rot.enabled=false;
+						Time.timeScale=0;
+						PauseMesh.SetActive(true);
+						Time.timeScale=0;
+						
+					}
+				}
+			}
+			if (PlayerPrefs.GetInt("de") == 1)
+			{
+				if(GUI.Button(new Rect(Screen.width-227,135,227,106), "Super","Butt3"))
+				{
+					audio.PlayOneShot(select,0.7f);
+					if(windowoff==false)
+					{
+						
+						window=3;
+						audio.loop=true;
+						audio.clip=pause;
+						audio.Play();
+						audio.PlayOneShot(select,0.7f);
+						blur.enabled=true;
+						rot.enabled=false;
+						Time.timeScale=0;
+						PauseMesh.SetActive(true);
+						Time.timeScale=0;
+						
+					}
+				}
+			}
+		}
+		
+		
+		
+		
+		
+		
+		
+		
+		
+		
+		if(window==2)
+		{
+			if (PlayerPrefs.GetInt("ru") == 1)
+			{
+				if(GUI.Button(new Rect(Screen.width/2-150,Screen.height/2-230,308,80), "Продолжить", "Butt4"))
+				{
+					audio.loop=true;
+					audio.clip=go;
+					audio.Play();
+					audio.PlayOneShot(select,0.7f);
+					Time.timeScale=1;
+					rot.enabled=!rot.enabled;
+					blur.enabled=!blur.enabled;
+					window=1;
+					PauseMesh.SetActive(false);
+				}
+			}
+			if (PlayerPrefs.GetInt("en") == 1)
+			{
+				if(GUI.Button(new Rect(Screen.width/2-150,Screen.height/2-230,308,80), "Resume", "Butt4"))
+				{
+					audio.loop=true;
+					audio.clip=go;
+					audio.Play();
+					audio.PlayOneShot(select,0.7f);
+					Time.timeScale=1;
+					rot.enabled=!rot.enabled;
+					blur.enabled=!blur.enabled;
+					window=1;
+					PauseMesh.SetActive(false);
+				}
+			}
+			if (PlayerPrefs.GetInt("de") == 1)
+			{
+				if(GUI.Button(new Rect(Screen.width/2-150,Screen.height/2-230,308,80), "Fortsetzen", "Butt4"))
+				{
+					audio.loop=true;
+					audio.clip=go;
+					audio.Play();
+					audio.PlayOneShot(select,0.7f);
+					Time.timeScale=1;
+					rot.enabled=!rot.enabled;
+					blur.enabled=!blur.enabled;
+					window=1;
+					PauseMesh.SetActive(false);
+				}
+			}
+			if (PlayerPrefs.GetInt("ru") == 1)
+			{
+				if(GUI.Button(new Rect(Screen.width/2-150,Screen.height/2-150,308,60), "Видео", "Butt5"))
+				{
+					
+				}
+			}
+			if (PlayerPrefs.GetInt("en") == 1)
+			{
+				if(GUI.Button(new Rect(Screen.width/2-150,Screen.height/2-150,308,60), "Video", "Butt5"))
+				{
+					
+				}
+			}
+			if (PlayerPrefs.GetInt("de") == 1)
+			{
+				if(GUI.Button(new Rect(Screen.width/2-150,Screen.height/2-150,308,60), "Video", "Butt5"))
+				{
+					
+				}
+			}
+			if (PlayerPrefs.GetInt("ru") == 1)
+			{
+				if(goodToggle=GUI.Toggle(new Rect(Screen.width/2-150,Screen.height/2-90,308,31), goodToggle, "Плохое","Butt6"))
+				{
+					fantasticToggle=false;
+					perfectToggle=false;
+					QualitySettings.SetQualityLevel(1);
+				}
+			}
+			if (PlayerPrefs.GetInt("en") == 1)
+			{
+				if(goodToggle=GUI.Toggle(new Rect(Screen.width/2-150,Screen.height/2-90,308,31), goodToggle, "Weak","Butt6"))
+				{
+					fantasticToggle=false;
+					perfectToggle=false;
+					QualitySettings.SetQualityLevel(1);
+				}
+			}
+			if (PlayerPrefs.GetInt("de") == 1)
+			{
+				if(goodToggle=GUI.Toggle(new Rect(Screen.width/2-150,Screen.height/2-90,308,31), goodToggle, "Gering","Butt6"))
+				{
+					fantasticToggle=false;
+					perfectToggle=false;
+					QualitySettings.SetQualityLevel(1);
+				}
+			}
+			if (PlayerPrefs.GetInt("ru") == 1)
+			{
+				if(perfectToggle=GUI.Toggle(new Rect(Screen.width/2-150,Screen.height/2-59,308,27), perfectToggle, "Среднее","Butt7"))
+				{
+					goodToggle=false;
+					fantasticToggle=false;
+					QualitySettings.SetQualityLevel(3);
+				}
+			}
+			if (PlayerPrefs.GetInt("en") == 1)
+			{
+				if(perfectToggle=GUI.Toggle(new Rect(Screen.width/2-150,Screen.height/2-59,308,27), perfectToggle, "Medium","Butt7"))
+				{
+					goodToggle=false;
+					fantasticToggle=false;
+					QualitySettings.SetQualityLevel(3);
+				}
+			}
+			if (PlayerPrefs.GetInt("de") == 1)
+			{
+				if(perfectToggle=GUI.Toggle(new Rect(Screen.width/2-150,Screen.height/2-59,308,27), perfectToggle, "Medium","Butt7"))
+				{
+					goodToggle=false;
+					fantasticToggle=false;
+					QualitySettings.SetQualityLevel(3);
+				}
+			}
+			if (PlayerPrefs.GetInt("ru") == 1)
+			{
+				if(fantasticToggle=GUI.Toggle(new Rect(Screen.width/2-150,Screen.height/2-32,308,44), fantasticToggle, "Хорошее","Butt8"))
+				{
+					goodToggle=false;
+					perfectToggle=false;
+					QualitySettings.SetQualityLevel(5);
+				}
+			}
+			if (PlayerPrefs.GetInt("en") == 1)
+			{
+				if(fantasticToggle=GUI.Toggle(new Rect(Screen.width/2-150,Screen.height/2-32,308,44), fantasticToggle, "Fantastic","Butt8"))
+				{
+					goodToggle=false;
+					perfectToggle=false;
+					QualitySettings.SetQualityLevel(5);
+				}
+			}
+			if (PlayerPrefs.GetInt("de") == 1)
+			{
+				if(fantasticToggle=GUI.Toggle(new Rect(Screen.width/2-150,Screen.height/2-32,308,44), fantasticToggle, "Fantastisch","Butt8"))
+				{
+					goodToggle=false;
+					perfectToggle=false;
+					QualitySettings.SetQualityLevel(5);
+				}
+			}
+			if (PlayerPrefs.GetInt("ru") == 1)
+			{
+				if(GUI.Button(new Rect(Screen.width/2-150,Screen.height/2+88,308,119), "Загрузка","Butt10"))
+				{
+					audio.PlayOneShot(select,0.7f);
+					load.SetActive(true);
+					Time.timeScale=1;
+					StartCoroutine(FadeInSeconds(1));
+				}
+			}
+			if (PlayerPrefs.GetInt("en") == 1)
+			{
+				if(GUI.Button(new Rect(Screen.width/2-150,Screen.height/2+88,308,119), "Load","Butt10"))
+				{
+					audio.PlayOneShot(select,0.7f);
+					load.SetActive(true);
+					Time.timeScale=1;
+					StartCoroutine(FadeInSeconds(1));
+				}
+			}
+			if (PlayerPrefs.GetInt("de") == 1)
+			{
+				if(GUI.Button(new Rect(Screen.width/2-150,Screen.height/2+88,308,119), "Levels","Butt10"))
+				{
+					audio.PlayOneShot(select,0.7f);
+					load.SetActive(true);
+					Time.timeScale=1;
+					StartCoroutine(FadeInSeconds(1));
+				}
+			}
+			if (PlayerPrefs.GetInt("ru") == 1)
+			{
+				
+				GUI.Box(new Rect(Screen.width/2-150,Screen.height/2+12,308,76), "Звук","Butt9");
+				
+				AudioListener.volume = GUI.HorizontalSlider(new Rect(Screen.width/2-50,Screen.height/2+60,120,93), AudioListener.volume,0,1);
+			}
+			if (PlayerPrefs.GetInt("en") == 1)
+			{
+				
+				GUI.Box(new Rect(Screen.width/2-150,Screen.height/2+12,308,76), "Sound","Butt9");
+				
+				AudioListener.volume = GUI.HorizontalSlider(new Rect(Screen.width/2-50,Screen.height/2+60,120,93), AudioListener.volume,0,1);
+			}
+			if (PlayerPrefs.GetInt("de") == 1)
+			{
+				
+				GUI.Box(new Rect(Screen.width/2-150,Screen.height/2+12,308,76), "Laut","Butt9");
+				
+				AudioListener.volume = GUI.HorizontalSlider(new Rect(Screen.width/2-50,Screen.height/2+60,120,93), AudioListener.volume,0,1);
+			}
+			
+			
+		}
+		if(window==3)
+		{
+			if (PlayerPrefs.GetInt("en") == 1)
+			{
+				if(GUI.Button(new Rect(Screen.width/2-150,Screen.height/2-230,308,80), "Resume", "Butt4"))
+				{
+					audio.loop=true;
+					audio.clip=go;
+					audio.Play();
+					audio.PlayOneShot(select,0.7f);
+					Time.timeScale=1;
+					rot.enabled=!rot.enabled;
+					blur.enabled=!blur.enabled;
+					window=1;
+					PauseMesh.SetActive(false);
+				}
+			}
+			if (PlayerPrefs.GetInt("ru") == 1)
+			{
+				if(GUI.Button(new Rect(Screen.width/2-150,Screen.height/2-230,308,80), "Продолжить", "Butt4"))
+				{
+					audio.loop=true;
+					audio.clip=go;
+					audio.Play();
+					audio.PlayOneShot(select,0.7f);
+					Time.timeScale=1;
+					rot.enabled=!rot.enabled;
+					blur.enabled=!blur.enabled;
+					window=1;
+					PauseMesh.SetActive(false);
+				}
+			}
+			if (PlayerPrefs.GetInt("de") == 1)
+			{
+				if(GUI.Button(new Rect(Screen.width/2-150,Screen.height/2-230,308,80), "Fortsetzen", "Butt4"))
+				{
+					audio.loop=true;
+					audio.clip=go;
+					audio.Play();
+					audio.PlayOneShot(select,0.7f);
+					Time.timeScale=1;
+					rot.enabled=!rot.enabled;
+					blur.enabled=!blur.enabled;
+					window=1;
+					PauseMesh.SetActive(false);
+				}
+			}
+			if (PlayerPrefs.GetInt("en") == 1)
+			{
+				if(GUI.Button(new Rect(Screen.width/2-150,Screen.height/2-150,308,60), "For silver:", "Butt5"))
+				{
+					
+				}
+			}
+			if (PlayerPrefs.GetInt("ru") == 1)
+			{
+				if(GUI.Button(new Rect(Screen.width/2-150,Screen.height/2-150,308,60), "Для серебра:", "Butt5"))
+				{
+					
+				}
+			}
+			if (PlayerPrefs.GetInt("de") == 1)
+			{
+				if(GUI.Button(new Rect(Screen.width/2-150,Screen.height/2-150,308,60), "Für Silber:", "Butt5"))
+				{
+					
+				}
+			}
+			if (PlayerPrefs.GetInt("ru") == 1)
+			{
+				if(GUI.Button(new Rect(Screen.width/2-150,Screen.height/2-90,308,31), "< 4 нажатия","Butt6"))
+				{
+					
+				}
+			}
+			if (PlayerPrefs.GetInt("en") == 1)
+			{
+				if(GUI.Button(new Rect(Screen.width/2-150,Screen.height/2-90,308,31), "< 4 clicks","Butt6"))
+				{
+					
+				}
+			}
+			if (PlayerPrefs.GetInt("de") == 1)
+			{
+				if(GUI.Button(new Rect(Screen.width/2-150,Screen.height/2-90,308,31), "< 4 klicks","Butt6"))
+				{
+					
+				}
+			}
+			if(GUI.Button(new Rect(Screen.width/2-150,Screen.height/2-59,308,27), "","Butt7"))
+			{
+			
+			}
+			if (PlayerPrefs.GetInt("ru") == 1)
+			{
+				if(GUI.Button(new Rect(Screen.width/2-150,Screen.height/2-32,308,44), "Для золота:","Butt8_8"))
+				{
+					
+				}
+			}
+			if (PlayerPrefs.GetInt("en") == 1)
+			{
+				if(GUI.Button(new Rect(Screen.width/2-150,Screen.height/2-32,308,44), "For gold:","Butt8_8"))
+				{
+					
+				}
+			}
+			if (PlayerPrefs.GetInt("de") == 1)
+			{
+				if(GUI.Button(new Rect(Screen.width/2-150,Screen.height/2-32,308,44), "Für Gold:","Butt8_8"))
+				{
+					
+				}
+			}
+			
+			if (PlayerPrefs.GetInt("de") == 1)
+			{
+				if(GUI.Button(new Rect(Screen.width/2-150,Screen.height/2+88,308,119), "Levels","Butt10"))
+				{
+					window=0;
+					audio.PlayOneShot(select,0.6f);
+					load.SetActive(true);
+					Time.timeScale=1;
+					StartCoroutine(FadeInSeconds(1));
+				}
+				
+				GUI.Box(new Rect(Screen.width/2-150,Screen.height/2+12,308,76), "< 4 klicks\n< 15 sekunden","Butt5_5");
+				
+				
+			}
+			if (PlayerPrefs.GetInt("ru") == 1)
+			{
+				if(GUI.Button(new Rect(Screen.width/2-150,Screen.height/2+88,308,119), "Загузка","Butt10"))
+				{
+					window=0;
+					audio.PlayOneShot(select,0.6f);
+					load.SetActive(true);
+					Time.timeScale=1;
+					StartCoroutine(FadeInSeconds(1));
+				}
+				
+				GUI.Box(new Rect(Screen.width/2-150,Screen.height/2+12,308,76), "< 4 нажатия\n< 15 секунд","Butt5_5");
+				
+				
+			}
+			if (PlayerPrefs.GetInt("en") == 1)
+			{
+				if(GUI.Button(new Rect(Screen.width/2-150,Screen.height/2+88,308,119), "Load","Butt10"))
+				{
+					window=0;
+					audio.PlayOneShot(select,0.6f);
+					load.SetActive(true);
+					Time.timeScale=1;
+					StartCoroutine(FadeInSeconds(1));
+				}
+				
+				GUI.Box(new Rect(Screen.width/2-150,Screen.height/2+12,308,76), "< 4 clicks\n< 15 seconds","Butt5_5");
+				
+				
+			}
+		}
+		
+		
+		
+	}
+	
+	IEnumerator FadeInSeconds(float delay)
+	{
+		yield return new WaitForSeconds(delay);
+		GameManager.curCount=0;
+		GameManager.ClickCount=0;
+		Application.LoadLevel("SaveLoad");
+		
+		
+	}
+}

@@ -1,0 +1,131 @@
+using UnityEngine;
+
+public class open2_l9 : MonoBehaviour {
+
+	public bool selected;
+	public GameObject Click_Particles;
+	public AudioClip click;
+	public GameObject t2;
+	
+	public GameObject t2_1, t2_2, t2_3;
+	public Transform Pare, Pare_1, Pare_2, Pare_3;
+	public GameObject groundhit3;
+	public AudioClip getPare;
+
+	public bool zaglushka;
+
+	void Start () {
+
+	}	
+	
+	void OnMouseDown () {
+		Instantiate (Click_Particles,transform.position, Quaternion.identity);
+		audio.PlayOneShot(click,2.1f);
+		GameManager9.ClickCount9++;
+		light.enabled=true;
+		light.color = Color.cyan;
+	}
+		
+		void OnCollisionEnter () {
+		rigidbody.useGravity = true;
+		Destroy(GetComponent("CollisionSound"));
+		Destroy(GetComponent("open2_3_l9"));
+		}
+	
+	void Update () {		
+		if (selected)
+		if (Input.GetMouseButtonDown(0)) {
+			Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
+			RaycastHit hit;			
+			if (Physics.Raycast (ray, out hit, 100)) 
+			{
+				if (hit.collider.gameObject.tag == ("Finish")) 
+				{
+					if (hit.collider.gameObject.name == ("Ta2_1")) 
+					{
+						collider.enabled=true;
+						Instantiate (groundhit3,transform.position, Quaternion.identity);
+						Instantiate (groundhit3,Pare_1.position, Quaternion.identity);
+						light.color = Color.green;
+						light.enabled=true;
+						t2_1.light.enabled=true;
+						t2_1.light.color = Color.green;
+						Destroy(t2_1.light, 2f);
+						Destroy(light, 2f);
+						audio.PlayOneShot(getPare,2.1f);
+						rigidbody.useGravity = true;
+						hit.collider.rigidbody.useGravity = true;
+						Destroy(t2_1.GetComponent("open2_1_l9"));
+						Destroy(GetComponent("open2_l9"));
+						zaglushka=true;
+					}	
+
+					if (hit.collider.gameObject.tag == ("Finish")) 
+					{
+						if (hit.collider.gameObject.name == ("Ta2_2")) 
+						{
+							collider.enabled=true;
+							Instantiate (groundhit3,transform.position, Quaternion.identity);
+							Instantiate (groundhit3,Pare_2.position, Quaternion.identity);
+							light.color = Color.green;
+							light.enabled=true;
+							t2_2.light.enabled=true;
+							t2_2.light.color = Color.green;
+							Destroy(t2_2.light, 2f);
+							Destroy(light, 2f);
+							audio.PlayOneShot(getPare,2.1f);
+							rigidbody.useGravity = true;
+							hit.collider.rigidbody.useGravity = true;
+							Destroy(t2_2.GetComponent("open2_2_l9"));
+							Destroy(GetComponent("open2_l9"));
+							zaglushka=true;
+						}	
+					}
+
+					if (hit.collider.gameObject.tag == ("Finish")) 
+					{
+						if (hit.collider.gameObject.name == ("Ta2_3")) 
+						{
+							collider.enabled=true;
+							Instantiate (groundhit3,transform.position, Quaternion.identity);
+							Instantiate (groundhit3,Pare_3.position, Quaternion.identity);
+							light.color = Color.green;
+							light.enabled=true;
+							t2_3.light.enabled=true;
+							t2_3.light.color = Color.green;
+							Destroy(t2_3.light, 2f);
+							Destroy(light, 2f);
+							audio.PlayOneShot(getPare,2.1f);
+							rigidbody.useGravity = true;
+							hit.collider.rigidbody.useGravity = true;
+							Destroy(t2_3.GetComponent("open2_3_l9"));
+							Destroy(GetComponent("open2_l9"));
+							zaglushka=true;
+						}	
+					}
+
+					if (hit.collider.gameObject.tag == ("Finish")) 
+					{
+						if (hit.collider.gameObject.name == ("Ta2")) 
+						{
+							selected = true;
+						}
+						else 
+							if (!zaglushka)
+							if (hit.collider.gameObject.name != ("Ta2"))
+					   {
+							selected = false;
+							light.enabled=false;						
+					   }
+               		}
+				}
+			}
+		}
+	}
+	
+	public void Show2 () {
+		if (!selected) {
+			selected = true;		
+		}
+	}
+}

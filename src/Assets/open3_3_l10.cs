@@ -1,0 +1,143 @@
+using UnityEngine;
+
+public class open3_3_l10 : MonoBehaviour {
+	public bool selected;
+	public GameObject Click_Particles;
+	public AudioClip click;
+	public GameObject t3;
+	public GameObject t3_1;
+	public GameObject t3_2;
+	public GameObject t3_3;
+	public Transform Pare;
+	public Transform Pare_1;
+	public Transform Pare_2;
+	public Transform Pare_3;
+	public GameObject groundhit3;
+	public AudioClip getPare;
+
+	public bool zaglushka;
+
+	
+
+	public void Show2 (){
+		if(!selected) {
+			selected =true;
+		}
+	}
+	
+	// Use this for initialization
+	void Start () 
+	{
+	
+	}
+	
+	void OnCollisionEnter(){
+		rigidbody.useGravity = true;
+		Destroy(GetComponent("open3_3_l10"));
+		}
+
+	void OnMouseDown(){
+		Instantiate(Click_Particles, transform.position, Quaternion.identity);
+			animation.Play("Card_open");
+			audio.PlayOneShot(click,2.1f);
+			GameManager10.startTime10 += -10;
+			GameManager10.ClickCount10++;
+			light.enabled = true;
+			light.color = Color.red;
+		
+		}
+
+	// Update is called once per frame
+	void Update () 
+	{
+		if (selected && Input.GetMouseButtonDown (0))	{
+		
+			
+			Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+			RaycastHit hit;
+				if (Physics.Raycast( ray, out hit, 100))    {
+						if ((hit.collider.gameObject.tag=="Finish")&&(hit.collider.gameObject.name=="Ta3"))	{
+							
+							collider.enabled = true;
+							Instantiate(groundhit3, transform.position, Quaternion.identity);
+							Instantiate(groundhit3, Pare.position, Quaternion.identity);
+							this.light.color = Color.green;
+							light.enabled = true;
+							t3.light.enabled = true;
+							t3.light.color = Color.green;
+							Destroy (t3.light,2);
+							Destroy (this.light,2);
+							audio.PlayOneShot(getPare,2.1f);
+							rigidbody.useGravity = true;
+							hit.collider.rigidbody.useGravity = true;
+							Destroy(t3.GetComponent("open3_l10"));
+								
+								
+								
+							Destroy(GetComponent("open3_3_l10"));
+							zaglushka = true;
+								}
+					
+						if ((hit.collider.gameObject.tag=="Finish")&&(hit.collider.gameObject.name=="Ta3_1")){
+									
+							collider.enabled = true;
+							Instantiate(groundhit3, transform.position, Quaternion.identity);
+							Instantiate(groundhit3, Pare_1.position, Quaternion.identity);
+							this.light.color = Color.green;
+							light.enabled = true;
+							t3_1.light.enabled = true;
+							t3_1.light.color = Color.green;
+							Destroy (t3_1.light,2);
+							Destroy (this.light,2);
+							audio.PlayOneShot(getPare,2.1f);
+							rigidbody.useGravity = true;
+							hit.collider.rigidbody.useGravity = true;
+							Destroy(t3_1.GetComponent("open3_1_l10"));
+									
+									
+							
+							Destroy(GetComponent("open3_3_l10"));
+							zaglushka = true;
+						}
+						
+						if ((hit.collider.gameObject.tag=="Finish")){
+							if ((hit.collider.gameObject.name=="Ta3_2"))	{
+									
+								collider.enabled = true;
+								Instantiate(groundhit3, transform.position, Quaternion.identity);
+								Instantiate(groundhit3, Pare_2.position, Quaternion.identity);
+								this.light.color = Color.green;
+								light.enabled = true;
+								t3_2.light.enabled = true;
+								t3_2.light.color = Color.green;
+								Destroy (t3_2.light,2);
+								Destroy (this.light,2);
+								audio.PlayOneShot (getPare,2.1f);
+								rigidbody.useGravity = true;
+								hit.collider.rigidbody.useGravity = true;
+								Destroy(t3_2.GetComponent("open3_2_l10"));
+									
+									
+							
+								Destroy(GetComponent("open3_3_l10"));
+								zaglushka = true;
+									}
+							else if ((hit.collider.gameObject.name=="Ta3_3"))	{
+									
+								animation.Play("Card_open");
+									
+									selected = true;
+						}	else if ((!zaglushka)&&(hit.collider.gameObject.name!="Ta3_3"))	{
+							animation.Play("Card_close");
+							selected = false;
+							light.enabled = false;
+						}
+							}
+							
+						}
+				}
+		
+
+			}
+		
+		}

@@ -1,0 +1,108 @@
+using UnityEngine;
+ 
+public class open6_1_l3 : MonoBehaviour {
+ 
+	public bool selected ;
+	public GameObject Click_Particles;
+	public AudioClip click ;
+	
+	public GameObject t6;
+	public GameObject t6_1;
+	
+	public Transform Pare;
+	public Transform Pare_1;
+	
+	
+	
+	public GameObject groundhit3;
+	public AudioClip getPare;
+	
+	public bool zaglushka = false;
+	
+	public void Show2 () {
+		if (!selected) {
+			selected = true;
+		}
+		
+	}
+	
+	void Start () {
+		
+	}
+	
+	
+	void OnMouseDown () {
+		
+		Instantiate (Click_Particles, transform.position, Quaternion.identity);
+		
+		animation.Play ("Card_open");
+		
+		audio.PlayOneShot (click, 2.1f);
+		
+		GameManager3.ClickCount3 ++;
+		
+		light.enabled = true;
+		
+		light.color = Color.cyan;
+		
+	
+		
+	}
+	
+
+	void Update () {
+
+		if (selected) {
+			if (Input.GetMouseButtonDown (0)) {
+				Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+				RaycastHit hit;
+				if (Physics.Raycast(ray , out hit , 100)) {
+					if (hit.collider.gameObject.tag == "Finish") {
+						if (hit.collider.gameObject.name == ("Ta6")) {
+							collider.enabled = true;
+							Instantiate (groundhit3, transform.position, Quaternion.identity);
+							Instantiate (groundhit3, Pare.position, Quaternion.identity);
+							light.color = Color.green;
+							light.enabled = true;
+							
+							t6.light.enabled = true;
+							t6.light.color = Color.green;
+							Destroy (t6.light , 2f);
+							Destroy (light , 2f);
+							
+							audio.PlayOneShot (getPare, 2.1f);
+							
+							
+							rigidbody.useGravity = true;
+							hit.collider.rigidbody.useGravity = true;
+							
+							
+							Destroy (t6.GetComponent("open6_l3"));
+							
+							Destroy (GetComponent("open6_1_l3"));
+							
+							zaglushka = true;
+							
+						}else  if (hit.collider.gameObject.name == ("Ta6_1")) {
+							animation.Play ("Card_open");
+							selected = true;
+						}
+						
+						
+						else 
+							
+							if (zaglushka == false) {
+							
+							if (hit.collider.gameObject.name != ("Ta6_1")) {
+								
+								animation.Play ("Card_close");
+								selected = false; 
+								light.enabled = false;
+							}
+						}
+					}
+				}
+			}
+		}
+	}
+}

@@ -1,0 +1,131 @@
+using UnityEngine;
+
+public class open2_2_l5 : MonoBehaviour {
+	
+	public	bool	selected = false;
+	
+	public	GameObject	Click_Particles;
+	
+	public	AudioClip	click;
+	
+	public	GameObject t2;
+	
+	public	GameObject t2_1;
+	
+	public	GameObject t2_2;
+	
+	public	GameObject t2_3;
+	
+	public	Transform  Pare;
+	public	Transform  Pare_1;
+	public	Transform  Pare_2;
+	public	Transform  Pare_3;
+	
+	public	GameObject  groundhit3;
+	
+	public	AudioClip	getPare;
+
+    public	bool	zaglushka = false;
+	public void Show2 () {	
+		if(!selected)
+		{
+			selected = true;
+		}
+	}	
+	
+	void Start () {
+	}
+	
+	void OnCollisionEnter () {
+		rigidbody.useGravity = true;
+		Destroy(GetComponent("open2_2_l5"));
+	}
+
+	void OnMouseDown () {
+		Instantiate(Click_Particles, transform.position, Quaternion.identity);
+        animation.Play("Card_open");
+		audio.PlayOneShot(click, 2.1f);
+		GameManager5.ClickCount5 += 1;
+		light.enabled = true;
+		light.color = Color.cyan;
+	}
+	
+	
+	
+	void Update ()
+	{	
+		if (selected && Input.GetMouseButtonDown(0))
+		{	
+			RaycastHit	hit;
+			Ray 	ray = Camera.main.ScreenPointToRay (Input.mousePosition);
+			if (Physics.Raycast(ray, out hit, 100))
+			{
+			    if (hit.collider.gameObject.tag == "Finish" && hit.collider.gameObject.name == "Ta2")
+				{
+					collider.enabled = true;
+					Instantiate(groundhit3, transform.position, Quaternion.identity);
+					Instantiate(groundhit3, Pare.position, Quaternion.identity);
+					light.color = Color.green;
+					light.enabled = true;
+					t2.light.enabled = true;
+					t2.light.color = Color.green;	
+					Destroy (t2.light, 2f);
+					Destroy (light, 2f);
+					audio.PlayOneShot(getPare, 2.1f);					
+					rigidbody.useGravity = true;					
+					hit.collider.rigidbody.useGravity = true;
+					Destroy(t2.GetComponent("open2_l5"));
+					Destroy(GetComponent("open2_2_l5"));
+					zaglushka = true;
+				}
+			    if (hit.collider.gameObject.tag == "Finish" && hit.collider.gameObject.name == "Ta2_1")
+				{
+					collider.enabled = true;
+					Instantiate(groundhit3, transform.position, Quaternion.identity);
+					Instantiate(groundhit3, Pare_1.position, Quaternion.identity);
+					light.color = Color.green;
+					light.enabled = true;
+					t2_1.light.enabled = true;
+					t2_1.light.color = Color.green;	
+					Destroy (t2_1.light, 2f);
+					Destroy (light, 2f);
+					audio.PlayOneShot(getPare, 2.1f);					
+					rigidbody.useGravity = true;
+					hit.collider.rigidbody.useGravity = true;
+					Destroy(t2_1.GetComponent("open2_1_l5"));
+					Destroy(GetComponent("open2_2_l5"));
+					zaglushka = true;
+				}
+			    if (hit.collider.gameObject.tag == "Finish")
+				{
+				  if (hit.collider.gameObject.name == "Ta2_3"){
+					collider.enabled = true;
+					Instantiate(groundhit3, transform.position, Quaternion.identity);
+					Instantiate(groundhit3, Pare_3.position, Quaternion.identity);
+					light.color = Color.green;
+					light.enabled = true;
+					t2_3.light.enabled = true;
+					t2_3.light.color = Color.green;
+					Destroy (t2_3.light, 2f);
+					Destroy (light, 2f);
+					audio.PlayOneShot(getPare, 2.1f);					
+					rigidbody.useGravity = true;					
+					hit.collider.rigidbody.useGravity = true;
+					Destroy(t2_3.GetComponent("open2_3_l5"));
+					Destroy(GetComponent("open2_2_l5"));
+					zaglushka = true;
+				  }  
+				  else if (hit.collider.gameObject.name == "Ta2_2"){
+					animation.Play("Card_open");
+					selected = true;
+				  }
+				  else if (zaglushka == false && hit.collider.gameObject.name != "Ta2_2"){
+					animation.Play("Card_close");
+					selected = false;
+					light.enabled = false;  
+				  }
+				}
+			}
+		}
+	}
+}

@@ -1,0 +1,86 @@
+using UnityEngine;
+
+public class open5_l4 : MonoBehaviour
+{
+	public bool selected;
+
+		public GameObject Click_Particles;
+		public AudioClip click;
+
+		public GameObject t5;
+		public GameObject t5_1;
+		public Transform Pare;
+		public Transform Pare_1;
+		public GameObject groundhit3;
+		public AudioClip getPare;
+		public bool zaglushka;
+	
+		public void Show2() {
+
+				if (!selected) {
+						selected = true;
+				}
+		}
+	
+		void Start() {
+
+		}
+
+
+		void OnMouseDown() {
+		Instantiate (Click_Particles, transform.position, Quaternion.identity);
+		animation.Play ("Card_open");
+		audio.PlayOneShot (click, 2.1f);
+		GameManager4.ClickCount4++;
+		light.enabled = true;
+        light.color = Color.cyan;
+				}
+
+
+		void Update () {
+		
+		if (selected == true) {
+						if (Input.GetMouseButtonDown (0)) {
+								Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
+								RaycastHit hit;
+								if (Physics.Raycast (ray, out hit, 100f))
+										
+										
+										
+								if (hit.collider.gameObject.tag == "Finish")
+								{
+										if (hit.collider.gameObject.name == "Ta5_1") { 
+							
+							collider.enabled = true;
+            Instantiate(groundhit3, transform.position, Quaternion.identity);
+            Instantiate(groundhit3, Pare_1.position, Quaternion.identity);
+			light.color = Color.green;	
+			light.enabled = true;
+			
+												t5_1.light.enabled = true;
+            t5_1.light.color = Color.green;
+			Destroy(t5_1.light,2f);
+			Destroy(light, 2f);
+			audio.PlayOneShot(getPare, 2.1f);
+			rigidbody.useGravity = true;
+			hit.collider.rigidbody.useGravity = true;
+  			Destroy(t5_1.GetComponent("open5_1_l4"));
+   			Destroy(GetComponent ("open5_l4"));
+   			zaglushka = true;
+			
+										} else if (hit.collider.gameObject.name == "Ta5") {
+						animation.Play ("Card_open");
+						selected = true;
+
+								} else if (zaglushka == false && hit.collider.gameObject.name!="Ta5"){
+						animation.Play ("Card_close");
+						selected = false;
+            light.enabled = false;
+								}
+				
+		
+							
+						}}
+				}
+}
+}
