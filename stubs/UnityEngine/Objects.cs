@@ -127,6 +127,15 @@ namespace UnityEngine
 			return null;
 		}
 
+		public T[] GetComponents<T>() where T : Component
+		{
+			List<T> found = new List<T>();
+			foreach (Component c in components)
+				if (!c.destroyed && c is T t)
+					found.Add(t);
+			return found.ToArray();
+		}
+
 		public Component GetComponent(string type)
 		{
 			foreach (Component c in components)
