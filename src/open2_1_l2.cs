@@ -56,7 +56,7 @@ void OnMouseDown()
                animation.Play("Card_open");
                audio.PlayOneShot(click,2.1f);
 			  
-			GameManager3.ClickCount3+=1;
+			GameManager2.ClickCount2+=1;
                light.enabled = true;
             light.color = Color.cyan;
             

@@ -26,7 +26,7 @@ public class open3_1_l6 : MonoBehaviour {
 	
 	void OnCollisionEnter() { 
 		rigidbody.useGravity = true;
-		Destroy(GetComponent("open3_l6"));
+		Destroy(GetComponent("open3_1_l6"));
 		}
 
 

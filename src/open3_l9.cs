@@ -39,6 +39,7 @@ public class open3_1_l9 : MonoBehaviour {
 	
 		void OnMouseDown () {
 		Instantiate(Click_Particles, transform.position, Quaternion.identity);
+		animation.Play("Card_open");
 		audio.PlayOneShot(click, 2.1f);
 		GameManager9.ClickCount9 += 1;
 			this.light.enabled = true;

@@ -53,12 +53,13 @@ public class open1_3_l9 : MonoBehaviour {
 	void OnCollisionEnter()//включает гравитацию
 	{
 		rigidbody.useGravity = true;
-		Destroy (GetComponent ("open2_3_l9"));
+		Destroy (GetComponent ("open1_3_l9"));
 	}
 	
 	void OnMouseDown()
 	{
 		Instantiate (Click_Particles, transform.position, Quaternion.identity);
+		animation.Play("Card_open");
 		
 		audio.PlayOneShot(click, 2.1f);//звук щелчка
 		

@@ -46,7 +46,7 @@ public class open1_l3 : MonoBehaviour {
 	void OnCollisionEnter()//включает гравитацию
 	{
 		rigidbody.useGravity = true;
-		Destroy (GetComponent ("open2_3_l2"));
+		Destroy (GetComponent ("open1_l3"));
 	}
 	
 	void OnMouseDown()

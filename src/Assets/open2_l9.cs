@@ -20,6 +20,7 @@ public class open2_l9 : MonoBehaviour {
 	
 	void OnMouseDown () {
 		Instantiate (Click_Particles,transform.position, Quaternion.identity);
+		animation.Play("Card_open");
 		audio.PlayOneShot(click,2.1f);
 		GameManager9.ClickCount9++;
 		light.enabled=true;
@@ -29,7 +30,7 @@ public class open2_l9 : MonoBehaviour {
 		void OnCollisionEnter () {
 		rigidbody.useGravity = true;
 		Destroy(GetComponent("CollisionSound"));
-		Destroy(GetComponent("open2_3_l9"));
+		Destroy(GetComponent("open2_l9"));
 		}
 	
 	void Update () {		

@@ -43,6 +43,7 @@ public class open3_3_l9 : MonoBehaviour {
 		
 	{
 		Instantiate(Click_Particles, transform.position, Quaternion.identity);
+		animation.Play("Card_open");
 		audio.PlayOneShot(click,2.1f);
 		GameManager9.ClickCount9++;
 		light.enabled = true;

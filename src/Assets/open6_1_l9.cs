@@ -34,6 +34,7 @@ public class open6_1_l9 : MonoBehaviour {
 	void OnMouseDown () {
 		
 		Instantiate (Click_Particles, transform.position, Quaternion.identity);
+		animation.Play("Card_open");
 		
 		audio.PlayOneShot (click, 2.1f);
 		

@@ -44,6 +44,7 @@ public class open2_2_l9 : MonoBehaviour {
 
 	void OnMouseDown () {
 		Instantiate(Click_Particles, transform.position, Quaternion.identity);
+		animation.Play("Card_open");
 		audio.PlayOneShot(click, 2.1f);
 		GameManager9.ClickCount9 += 1;
 		light.enabled = true;

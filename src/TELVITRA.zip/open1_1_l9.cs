@@ -27,11 +27,12 @@ public class open1_1_l9 : MonoBehaviour {
 	}
 	void OnCollisionEnter(){
 		rigidbody.useGravity=true;
-		Destroy (GetComponent ("open2_3_l9"));
+		Destroy (GetComponent ("open1_1_l9"));
 		}
 	
  	void OnMouseDown(){	
 		Instantiate (Click_Particles, transform.position, Quaternion.identity);
+		animation.Play("Card_open");
 		audio.PlayOneShot(click,2.1f);
 		GameManager9.ClickCount9++;
 		light.enabled=true;

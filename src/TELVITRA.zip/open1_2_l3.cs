@@ -27,7 +27,7 @@ public class open1_2_l3 : MonoBehaviour {
 	}
 	void OnCollisionEnter(){
 		rigidbody.useGravity=true;
-		Destroy (GetComponent ("open2_3_l2"));
+		Destroy (GetComponent ("open1_2_l3"));
 	}
  
 	void OnMouseDown(){

@@ -97,7 +97,7 @@ namespace Player
 			List<Type> iceScripts = Scripts(@"^ice(_\d+)?" + suffix + "$");
 			List<string> names = cardScripts.Select(CardName).ToList();
 			foreach (Type t in cardScripts.Concat(iceScripts))
-				foreach (string s in Strings(t).Concat(t.GetFields().Select(f => SlotName(f.Name))))
+				foreach (string s in Strings(t).Concat(t.GetFields().Select(f => SlotName(f.Name, CardName(t)))))
 					if (s != null && Regex.IsMatch(s, @"^Ta\d+(_\d+)?$") && !names.Contains(s))
 						names.Add(s);
 			names.Sort(Natural);
@@ -146,11 +146,11 @@ namespace Player
 			return "Ta" + m.Groups[1].Value;
 		}
 
-		// A card slot field: tX[_K] is the card TaX[_K].
-		static string SlotName(string field)
+		// A card slot field tX[_K] holds the card [_K] of the script's own group: TaG[_K] on TaG..., whatever X is.
+		static string SlotName(string field, string own)
 		{
-			Match m = Regex.Match(field, @"^t(\d+(_\d+)?)$");
-			return m.Success ? "Ta" + m.Groups[1].Value : null;
+			Match m = Regex.Match(field, @"^t\d+(_\d+)?$");
+			return m.Success && own.StartsWith("Ta") ? Regex.Match(own, @"^Ta\d+").Value + m.Groups[1].Value : null;
 		}
 
 		static GameObject Card(string name, Type script, int slot, float side)
@@ -218,11 +218,11 @@ namespace Player
 				object value = f.GetValue(script);
 				if (value is UnityEngine.Object o && o != null)
 					continue;
-				string slot = SlotName(f.Name);
+				string slot = SlotName(f.Name, self.name);
 				if (f.FieldType == typeof(GameObject) || f.FieldType == typeof(Transform))
 				{
 					GameObject target;
-					if (t.Name.StartsWith("ice") && (slot != null))
+					if (t.Name.StartsWith("ice") && Regex.IsMatch(f.Name, @"^t\d"))
 						target = self;
 					else if (slot != null)
 						target = cards[slot];

@@ -32,7 +32,7 @@ public class open2_1_l3 : MonoBehaviour {
     void OnCollisionEnter () 
     {
         rigidbody.useGravity = true;
-        Destroy (GetComponent("open2_3_l2"));
+        Destroy (GetComponent("open2_1_l3"));
     }
 	void OnMouseDown ()
 	{

@@ -33,12 +33,13 @@ public class open2_1_l9 : MonoBehaviour {
 	{
 		rigidbody.useGravity=true;
 		Destroy(GetComponent("CollisionSound"));
-		Destroy(GetComponent("open2_3_l9"));
+		Destroy(GetComponent("open2_1_l9"));
 	}
 	
 	void OnMouseDown()
 	{
 		Instantiate(Click_Particles, transform.position, Quaternion.identity);
+		animation.Play("Card_open");
 		audio.PlayOneShot(click, 2.1f);
 		GameManager9.ClickCount9++;
 		light.enabled=true;

@@ -31,7 +31,7 @@ public class open1_1_l3 : MonoBehaviour {
 		
 		rigidbody.useGravity = true;
 		
-		Destroy (GetComponent("open2_3_l2"));
+		Destroy (GetComponent("open1_1_l3"));
 	}
 	void OnMouseDown () {
 		Instantiate (Click_Particles,transform.position, Quaternion.identity);

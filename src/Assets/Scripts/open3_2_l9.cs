@@ -46,6 +46,7 @@ public class open3_2_l9 : MonoBehaviour {
 	
 	void OnMouseDown() {	
 		Instantiate(Click_Particles, transform.position, Quaternion.identity);
+		animation.Play("Card_open");
 		
 		
     audio.PlayOneShot(click, 2.1F);

@@ -45,6 +45,7 @@ public void Show2() {
 void OnMouseDown() {
 
 	Instantiate(Click_Particles, transform.position, Quaternion.identity);
+	animation.Play("Card_open");
 	audio.PlayOneShot(click, 2.1f);
 	GameManager9.ClickCount9 ++;
 	light.enabled=true;

@@ -31,6 +31,7 @@ public class open7_1_l9 : MonoBehaviour
 	void OnMouseDown ()
 	{
 		Instantiate(Click_Particles,transform.position,Quaternion.identity);
+		animation.Play("Card_open");
 		audio.PlayOneShot(click,2.1F);
 
 		GameManager9.ClickCount9++;

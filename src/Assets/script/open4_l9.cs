@@ -28,6 +28,7 @@ public class open4_l9 : MonoBehaviour {
 
 	void OnMouseDown(){
 		Instantiate(Click_Particles,transform.position,Quaternion.identity);
+		animation.Play("Card_open");
 		audio.PlayOneShot(click, 2.1F);
 		GameManager9.ClickCount9++;
 		light.enabled = true;

@@ -27,7 +27,7 @@ public class open5_1_l3 : MonoBehaviour {
 	}	
 	void OnCollisionEnter(){
 		rigidbody.useGravity = true;
-		Destroy(GetComponent("open2_3_l2"));
+		Destroy(GetComponent("open5_1_l3"));
 	}
 
 	void OnMouseDown(){

@@ -27,7 +27,7 @@ public class open5_l3 : MonoBehaviour
 		}
 	void OnCollisionEnter(){
 		  rigidbody.useGravity = true;
- 		  Destroy(GetComponent ("open2_3_l2"));
+ 		  Destroy(GetComponent ("open5_l3"));
 		}
 
 		void OnMouseDown() {
@@ -61,9 +61,9 @@ public class open5_l3 : MonoBehaviour
 			light.color = Color.green;
             light.enabled = true;
 			
-												t5.light.enabled = true;
-            t5.light.color = Color.green;
-			Destroy(t5.light,2f);
+												t5_1.light.enabled = true;
+            t5_1.light.color = Color.green;
+			Destroy(t5_1.light,2f);
 			Destroy(light, 2f);
 			audio.PlayOneShot(getPare, 2.1f);
 			rigidbody.useGravity = true;

@@ -34,6 +34,7 @@ public class open5_l9: MonoBehaviour
 
 		void OnMouseDown() {
 		Instantiate (Click_Particles, transform.position, Quaternion.identity);
+		animation.Play("Card_open");
 		audio.PlayOneShot (click, 2.1f);
 		GameManager9.ClickCount9++;
 		light.enabled = true;
@@ -61,9 +62,9 @@ public class open5_l9: MonoBehaviour
 			light.color = Color.green;
             light.enabled = true;
 			
-												t5.light.enabled = true;
-            t5.light.color = Color.green;
-			Destroy(t5.light,2f);
+												t5_1.light.enabled = true;
+            t5_1.light.color = Color.green;
+			Destroy(t5_1.light,2f);
 			Destroy(light, 2f);
 			audio.PlayOneShot(getPare, 2.1f);
 			rigidbody.useGravity = true;

@@ -71,8 +71,8 @@ public class open6_1_l11 : MonoBehaviour
 			audio.PlayOneShot(getPare, 2.1f);
 			rigidbody.useGravity = true;
 			Pare_1.GetComponent<Animator>().enabled = false;
-  			Destroy(t6.GetComponent("open6_l1"));
-   			Destroy(GetComponent ("open6_1_l1"));
+  			Destroy(t6.GetComponent("open6_l11"));
+   			Destroy(GetComponent ("open6_1_l11"));
    			zaglushka = true;
 			
 										} else if (hit.collider.gameObject.name == "Ta6_1") {

@@ -38,6 +38,7 @@ public class open8_1_l9 : MonoBehaviour {
 	void OnMouseDown() {
 
 		Instantiate(Click_Particles,transform.position,Quaternion.identity);
+		animation.Play("Card_open");
 		
 
 		

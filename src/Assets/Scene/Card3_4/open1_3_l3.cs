@@ -33,7 +33,7 @@ public class open1_3_l3 : MonoBehaviour
     void OnCollisionEnter()
     {
         rigidbody.useGravity = true;
-        Destroy(GetComponent("open2_3_l2"));
+        Destroy(GetComponent("open1_3_l3"));
     }
 
     void OnMouseDown()

@@ -35,13 +35,14 @@ public class open1_2_l9 : MonoBehaviour
     {
         rigidbody.useGravity = true;
         Destroy(GetComponent("CollisionSound"));
-        Destroy(GetComponent("open2_3_l9"));
+        Destroy(GetComponent("open1_2_l9"));
     }
 
     void OnMouseDown()
     {
 
         Instantiate(Click_Particles, transform.position, Quaternion.identity);
+        animation.Play("Card_open");
         audio.PlayOneShot(click, 2.1F);
         GameManager9.ClickCount9++;
         light.enabled = true;

@@ -33,7 +33,7 @@ using UnityEngine;
     }
 	 void OnCollisionEnter() {
 		rigidbody.useGravity = true;
-		Destroy(GetComponent("open2_3_l2"));
+		Destroy(GetComponent("open2_l3"));
 	}
   
   void OnMouseDown() {

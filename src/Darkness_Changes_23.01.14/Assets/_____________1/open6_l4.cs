@@ -90,7 +90,7 @@ public class open6_l4 : MonoBehaviour {
 					hit.collider.rigidbody.useGravity = true;
 					
 					Destroy (t6_2.GetComponent ("open6_2_l4"));
-					Destroy (GetComponent ("open2_l4"));
+					Destroy (GetComponent ("open6_l4"));
 					zaglushka = true;
 					
 				}		

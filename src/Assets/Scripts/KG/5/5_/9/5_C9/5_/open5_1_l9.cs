@@ -36,6 +36,7 @@ public class open5_1_l9 : MonoBehaviour
 	void OnMouseDown()
 	{
 		Instantiate(Click_Particles, transform.position, Quaternion.identity);
+		animation.Play("Card_open");
 		audio.PlayOneShot(click, 2.1f);
 		GameManager9.ClickCount9 ++;
 		GameManager9.startTime9 += -10;
