@@ -70,7 +70,6 @@ public class LevelSelectTests
 		Game game = new Game("ru");
 		Assert.Contains("Google Play Games (stand-in): activated", game.Do("load SaveLoad"));
 		Assert.Contains("\"Счет:\\n 0\"", game.Do("wait 1.5"));
-		game.Do("press left_menu_back");
-		Assert.Contains("Unity Analytics (stand-in): started", game.Do("wait 0.1"));
+		Assert.Contains("Unity Analytics (stand-in): started", game.Do("press left_menu_back"));
 	}
 }

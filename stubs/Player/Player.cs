@@ -6,6 +6,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using UnityEngine;
 
 namespace Player
@@ -58,12 +59,17 @@ namespace Player
 				output.Append("  ").Append(said).Append('\n');
 			foreach (GUIControl c in GUI.drawn)
 				output.Append("  ").Append(c).Append('\n');
-			for (int i = 0; i < Runtime.events.Count; i++)
+			// A run of like lines (the same, or the same but for their numbers) shows as its first and last.
+			List<string> e = Runtime.events;
+			for (int i = 0; i < e.Count; i++)
 			{
 				int same = 1;
-				while (i + same < Runtime.events.Count && Runtime.events[i + same] == Runtime.events[i])
+				while (i + same < e.Count && Regex.Replace(e[i + same], @"[-\d.]+", "#") == Regex.Replace(e[i], @"[-\d.]+", "#"))
 					same++;
-				output.Append("  -- ").Append(Runtime.events[i]).Append(same > 1 ? " (x" + same + ")" : "").Append('\n');
+				output.Append("  -- ").Append(e[i]);
+				if (same > 1)
+					output.Append(e[i + same - 1] == e[i] ? "" : " .. " + e[i + same - 1]).Append(" (x" + same + ")");
+				output.Append('\n');
 				i += same - 1;
 			}
 			Runtime.events.Clear();
@@ -138,6 +144,7 @@ namespace Player
 			return under == target ? null : "the tap on " + name + " met " + (under == null ? "nothing (its collider is off)" : under.name);
 		}
 
+		// The press acts in the next OnGUI; one frame more shows what it changed.
 		string Press(string text)
 		{
 			if (!GUI.drawn.Any(c => (c.kind == "Button" || c.kind == "Toggle") && (c.text == text || c.style == text)))
@@ -146,6 +153,7 @@ namespace Player
 			Frame();
 			string missed = GUI.pendingPress == null ? null : "\"" + text + "\" was not drawn again";
 			GUI.pendingPress = null;
+			Frame();
 			return missed;
 		}
 
@@ -159,6 +167,7 @@ namespace Player
 			GUI.pendingSlide = value;
 			Frame();
 			GUI.pendingSlide = null;
+			Frame();
 			return null;
 		}
 
