@@ -71,6 +71,7 @@ public class LevelTests
 		game.Do("wait 0.1");
 		Assert.True(GameManager.LevelDoneC);
 		Assert.NotNull(GameObject.Find("PauseMesh"));
+		Assert.Contains("the tap on Ta1 met PauseMesh", game.Do("tap Ta1"));
 		game = new Game();
 		game.Do("load Level1", "tap Ta1", "wait 29");
 		Assert.Null(GameObject.Find("PauseMesh"));

@@ -203,6 +203,12 @@ namespace Player
 			{
 				placeholders[name] = go = new GameObject(name);
 				go.AddComponent<Animator>();
+				// The pause mesh covers the screen in front of the cards: while it shows, no card takes a tap.
+				if (name == "PauseMesh")
+				{
+					go.transform.position = new Vector3(0, 0, -5);
+					go.AddComponent<Collider>().size = new Vector3(1000, 1000, 1);
+				}
 			}
 			return go;
 		}
@@ -243,7 +249,7 @@ namespace Player
 				else if (f.FieldType == typeof(Color))
 					f.SetValue(script, f.Name.StartsWith("warning") ? Color.red : Color.white);
 				else if (f.FieldType == typeof(float) && f.Name.StartsWith("startTime") && (float)value == 0)
-					f.SetValue(script, 30f);
+					f.SetValue(script, f.Name == "startTime2" ? 25f : 30f); // gold within the Super tab's "< 10 seconds" / "< 15 seconds"
 			}
 		}
 	}
