@@ -116,11 +116,6 @@ namespace UnityEngine
 		{
 			return generator.Next(min, max);
 		}
-
-		public static float Range(float min, float max)
-		{
-			return min + (float)generator.NextDouble() * (max - min);
-		}
 	}
 
 	public static class Application

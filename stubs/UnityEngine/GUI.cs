@@ -38,9 +38,6 @@ namespace UnityEngine
 		}
 
 		public GUIStyle label { get { return GetStyle("label"); } }
-		public GUIStyle button { get { return GetStyle("button"); } }
-		public GUIStyle box { get { return GetStyle("box"); } }
-		public GUIStyle toggle { get { return GetStyle("toggle"); } }
 	}
 
 	public class GUIControl

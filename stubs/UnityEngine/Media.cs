@@ -56,11 +56,9 @@ namespace UnityEngine
 	{
 		public AudioClip clip;
 		public bool loop;
-		public bool isPlaying;
 
 		public void Play()
 		{
-			isPlaying = true;
 			Runtime.Report("music " + (clip == null ? "none" : clip.name) + (loop ? " (loop)" : "") + " on " + gameObject.name);
 		}
 

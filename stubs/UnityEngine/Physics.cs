@@ -7,7 +7,6 @@ namespace UnityEngine
 		public bool isTrigger;
 		public Vector3 size = new Vector3(1f, 1f, 1f);
 
-		public Rigidbody attachedRigidbody { get { return gameObject.rigidbody; } }
 		public new Rigidbody rigidbody { get { return gameObject.rigidbody; } }
 
 		internal bool Contains(float x, float y)
@@ -45,10 +44,7 @@ namespace UnityEngine
 	public struct RaycastHit
 	{
 		public Collider collider;
-		public Vector3 point;
 		public float distance;
-		public Transform transform { get { return collider.transform; } }
-		public Rigidbody rigidbody { get { return collider.rigidbody; } }
 	}
 
 	public class Camera : Behaviour
@@ -99,7 +95,6 @@ namespace UnityEngine
 				best = d;
 				hitInfo.collider = c;
 				hitInfo.distance = d;
-				hitInfo.point = new Vector3(ray.origin.x, ray.origin.y, go.transform.position.z);
 			}
 			return hitInfo.collider != null;
 		}
