@@ -30,6 +30,7 @@ public class Trigger : MonoBehaviour {
 			{
 				welldone = true;
 				LevelDone = true;
+				GameManager.LevelDoneC = true;
 				if(GameManager.Gold)
 				{
 					PlayerPrefs.SetFloat("UnlockLevel", 1.12f);
@@ -55,6 +56,7 @@ public class Trigger : MonoBehaviour {
 			if (GUI.Button (new Rect (Screen.width / 2-1000, Screen.height / 2-1000, 2000, 2000), "","finger")) {
 				welldone = false;
 				GameManager.timerGo = true;
+				GameManager.LevelDoneC = false;
 				GameManager.curCount = 0;
 				GameManager.ClickCount = 0;
 				Load.SetActive(true);

@@ -30,6 +30,7 @@ public class Trigger10 : MonoBehaviour {
 			{
 				welldone = true;
 				LevelDone = true;
+				GameManager10.LevelDoneC = true;
 				if(GameManager10.Gold)
 				{
 					PlayerPrefs.SetFloat("UnlockLevel10", 1.12f);
@@ -55,6 +56,7 @@ public class Trigger10 : MonoBehaviour {
 			if (GUI.Button (new Rect (Screen.width / 2-1000, Screen.height / 2-1000, 2000, 2000), "","finger")) {
 				welldone = false;
 				GameManager10.timerGo = true;
+				GameManager10.LevelDoneC = false;
 				GameManager10.curCount10 = 0;
 				GameManager10.ClickCount10 = 0;
 				Load.SetActive(true);

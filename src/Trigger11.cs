@@ -30,6 +30,7 @@ public class Trigger11 : MonoBehaviour {
 			{
 				welldone = true;
 				LevelDone = true;
+				GameManager11.LevelDoneC = true;
 				if(GameManager11.Gold)
 				{
 					PlayerPrefs.SetFloat("UnlockLevel11", 1.12f);
@@ -55,6 +56,7 @@ public class Trigger11 : MonoBehaviour {
 			if (GUI.Button (new Rect (Screen.width / 2-1000, Screen.height / 2-1000, 2000, 2000), "","finger")) {
 				welldone = false;
 				GameManager11.timerGo = true;
+				GameManager11.LevelDoneC = false;
 				GameManager11.curCount11 = 0;
 				GameManager11.ClickCount11 = 0;
 				Load.SetActive(true);

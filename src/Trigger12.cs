@@ -30,6 +30,7 @@ public class Trigger12 : MonoBehaviour {
 			{
 				welldone = true;
 				LevelDone = true;
+				GameManager12.LevelDoneC = true;
 				if(GameManager12.Gold)
 				{
 					PlayerPrefs.SetFloat("UnlockLevel12", 1.12f);
@@ -55,6 +56,7 @@ public class Trigger12 : MonoBehaviour {
 			if (GUI.Button (new Rect (Screen.width / 2-1000, Screen.height / 2-1000, 2000, 2000), "","finger")) {
 				welldone = false;
 				GameManager12.timerGo = true;
+				GameManager12.LevelDoneC = false;
 				GameManager12.curCount12 = 0;
 				GameManager12.ClickCount12 = 0;
 				Load.SetActive(true);

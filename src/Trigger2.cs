@@ -30,6 +30,7 @@ public class Trigger2 : MonoBehaviour {
 			{
 				welldone = true;
 				LevelDone = true;
+				GameManager2.LevelDoneC = true;
 				if(GameManager2.Gold)
 				{
 					PlayerPrefs.SetFloat("UnlockLevel2", 1.12f);
@@ -55,6 +56,7 @@ public class Trigger2 : MonoBehaviour {
 			if (GUI.Button (new Rect (Screen.width / 2-1000, Screen.height / 2-1000, 2000, 2000), "","finger")) {
 				welldone = false;
 				GameManager2.timerGo = true;
+				GameManager2.LevelDoneC = false;
 				GameManager2.curCount2 = 0;
 				GameManager2.ClickCount2 = 0;
 				Load.SetActive(true);

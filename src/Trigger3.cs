@@ -30,6 +30,7 @@ public class Trigger3 : MonoBehaviour {
 			{
 				welldone = true;
 				LevelDone = true;
+				GameManager3.LevelDoneC = true;
 				if(GameManager3.Gold)
 				{
 					PlayerPrefs.SetFloat("UnlockLevel3", 1.12f);
@@ -55,6 +56,7 @@ public class Trigger3 : MonoBehaviour {
 			if (GUI.Button (new Rect (Screen.width / 2-1000, Screen.height / 2-1000, 2000, 2000), "","finger")) {
 				welldone = false;
 				GameManager3.timerGo = true;
+				GameManager3.LevelDoneC = false;
 				GameManager3.curCount3 = 0;
 				GameManager3.ClickCount3 = 0;
 				Load.SetActive(true);

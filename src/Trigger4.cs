@@ -30,6 +30,7 @@ public class Trigger4 : MonoBehaviour {
 			{
 				welldone = true;
 				LevelDone = true;
+				GameManager4.LevelDoneC = true;
 				if(GameManager4.Gold)
 				{
 					PlayerPrefs.SetFloat("UnlockLevel4", 1.12f);
@@ -55,6 +56,7 @@ public class Trigger4 : MonoBehaviour {
 			if (GUI.Button (new Rect (Screen.width / 2-1000, Screen.height / 2-1000, 2000, 2000), "","finger")) {
 				welldone = false;
 				GameManager4.timerGo = true;
+				GameManager4.LevelDoneC = false;
 				GameManager4.curCount4 = 0;
 				GameManager4.ClickCount4 = 0;
 				Load.SetActive(true);

@@ -30,6 +30,7 @@ public class Trigger5 : MonoBehaviour {
 			{
 				welldone = true;
 				LevelDone = true;
+				GameManager5.LevelDoneC = true;
 				if(GameManager5.Gold)
 				{
 					PlayerPrefs.SetFloat("UnlockLevel5", 1.12f);
@@ -55,6 +56,7 @@ public class Trigger5 : MonoBehaviour {
 			if (GUI.Button (new Rect (Screen.width / 2-1000, Screen.height / 2-1000, 2000, 2000), "","finger")) {
 				welldone = false;
 				GameManager5.timerGo = true;
+				GameManager5.LevelDoneC = false;
 				GameManager5.curCount5 = 0;
 				GameManager5.ClickCount5 = 0;
 				Load.SetActive(true);

@@ -30,6 +30,7 @@ public class Trigger6 : MonoBehaviour {
 			{
 				welldone = true;
 				LevelDone = true;
+				GameManager6.LevelDoneC = true;
 				if(GameManager6.Gold)
 				{
 					PlayerPrefs.SetFloat("UnlockLevel6", 1.12f);
@@ -55,6 +56,7 @@ public class Trigger6 : MonoBehaviour {
 			if (GUI.Button (new Rect (Screen.width / 2-1000, Screen.height / 2-1000, 2000, 2000), "","finger")) {
 				welldone = false;
 				GameManager6.timerGo = true;
+				GameManager6.LevelDoneC = false;
 				GameManager6.curCount6 = 0;
 				GameManager6.ClickCount6 = 0;
 				Load.SetActive(true);

@@ -30,6 +30,7 @@ public class Trigger7 : MonoBehaviour {
 			{
 				welldone = true;
 				LevelDone = true;
+				GameManager7.LevelDoneC = true;
 				if(GameManager7.Gold)
 				{
 					PlayerPrefs.SetFloat("UnlockLevel7", 1.12f);
@@ -55,6 +56,7 @@ public class Trigger7 : MonoBehaviour {
 			if (GUI.Button (new Rect (Screen.width / 2-1000, Screen.height / 2-1000, 2000, 2000), "","finger")) {
 				welldone = false;
 				GameManager7.timerGo = true;
+				GameManager7.LevelDoneC = false;
 				GameManager7.curCount7 = 0;
 				GameManager7.ClickCount7 = 0;
 				Load.SetActive(true);

@@ -127,6 +127,7 @@ public class open3_1_l9 : MonoBehaviour {
 								{
 								selected = false;
 								this.light.enabled = false;
+								animation.Play("Card_close");
 								}
 							}
 						}

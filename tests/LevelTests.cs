@@ -13,6 +13,9 @@ public class LevelTests
 		Assert.Contains("Label [leftmid] \"2/10\"", game.Shown);
 		Assert.Contains("Good job!", game.Do("tap Ta2", "tap Ta2_1", "wait 2"));
 		Assert.Contains("Label [leftbot] \"4/4\"", game.Shown);
+		float score = PlayerPrefs.GetFloat("score");
+		game.Do("wait 3");
+		Assert.Equal(score, PlayerPrefs.GetFloat("score"));
 		Assert.Contains("-- load scene SaveLoad", game.Do("press finger", "wait 1"));
 		Assert.Contains("Button [score_1000] \"\" (yellow)", game.Do("wait 1.5"));
 		Assert.Equal(1.12f, PlayerPrefs.GetFloat("UnlockLevel"));
@@ -71,7 +74,10 @@ public class LevelTests
 		game.Do("wait 0.1");
 		Assert.True(GameManager.LevelDoneC);
 		Assert.NotNull(GameObject.Find("PauseMesh"));
+		float left = GameManager.startTime;
 		Assert.Contains("the tap on Ta1 met PauseMesh", game.Do("tap Ta1"));
+		game.Do("wait 1");
+		Assert.Equal(left, GameManager.startTime);
 		game = new Game();
 		game.Do("load Level1", "tap Ta1", "wait 29");
 		Assert.Null(GameObject.Find("PauseMesh"));

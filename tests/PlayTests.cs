@@ -9,14 +9,16 @@ public class PlayTests
 	{
 		Game game = new Game();
 		Assert.Contains("\"Tap the twin runes\"", game.Do("load Level0"));
-		Assert.Contains("Some levels have time limit", game.Do("tap Ta1", "tap Ta1_1", "wait 2"));
+		Assert.Contains("Some levels have time limit", game.Do("tap Ta1", "tap Ta1_1", "wait 0.5"));
+		Assert.Equal(1, GameManager0.curCount);
+		Assert.Contains("Do not exceed", game.Do("press finger", "wait 1"));
 		Assert.Equal(2, GameManager0.curCount);
-		string[] hints = { "Do not exceed", "Collect the required", "To end the level faster", "To get a silver", "The requirements for the level", "With the Golden rune", "Use gravity" };
+		string[] hints = { "Collect the required", "To end the level faster", "To get a silver", "The requirements for the level", "With the Golden rune", "Use gravity" };
 		foreach (string hint in hints)
 			Assert.Contains(hint, game.Do("press finger"));
 		Assert.False(GameObject.Find("Main Camera").GetComponent<Rot>().enabled);
 		Assert.Contains("Look around the room!", game.Do("press finger", "tap Ta2", "tap Ta2_1", "wait 2"));
-		game.Do("press finger");
+		Assert.DoesNotContain("Look around the room!", game.Do("press finger", "wait 0.1"));
 		Assert.True(GameObject.Find("Main Camera").GetComponent<Rot>().enabled);
 		Assert.False(GameObject.Find("Main Camera").GetComponent<Rot3>().enabled);
 		Assert.Contains("Good job!", game.Do("tap Ta1", "tap Ta1_1", "wait 2", "tap Ta2", "tap Ta2_1", "wait 2"));

@@ -60,5 +60,6 @@ public class SlipTests
 	{
 		Game game = new Game();
 		Assert.Contains("Label [leftbot] \"2/22\"", game.Do("load Level9", "tap Ta1", "tap Ta1_1", "wait 2"));
+		Assert.Contains("-- animation Card_close on Ta4", game.Do("tap Ta4", "tap Ta2"));
 	}
 }

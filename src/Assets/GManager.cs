@@ -27,7 +27,7 @@ public class GameManager : MonoBehaviour {
 		
 	void Update() {
 
-		if (!timerGo) {
+		if (!timerGo && !LevelDoneC) {
 						startTime -= Time.deltaTime;
 						currentTime = string.Format ("{0:0.0}", startTime);
 

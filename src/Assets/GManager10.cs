@@ -27,7 +27,7 @@ public class GameManager10 : MonoBehaviour {
 		
 	void Update() {
 
-		if (!timerGo) {
+		if (!timerGo && !LevelDoneC) {
 						startTime10 -= Time.deltaTime;
 						currentTime10 = string.Format ("{0:0.0}", startTime10);
 

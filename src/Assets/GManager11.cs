@@ -28,7 +28,7 @@ public class GameManager11 : MonoBehaviour {
 	
 	void Update() {
 		
-		if (!timerGo) {
+		if (!timerGo && !LevelDoneC) {
 			startTime11 -= Time.deltaTime;
 			currentTime11 = string.Format ("{0:0.0}", startTime11);
 			

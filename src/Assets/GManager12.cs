@@ -28,7 +28,7 @@ public class GameManager12 : MonoBehaviour {
 	
 	void Update() {
 		
-		if (!timerGo) {
+		if (!timerGo && !LevelDoneC) {
 			startTime12 -= Time.deltaTime;
 			currentTime12 = string.Format ("{0:0.0}", startTime12);
 			

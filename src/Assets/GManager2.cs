@@ -28,7 +28,7 @@ public class GameManager2 : MonoBehaviour {
 		
 		void Update() {
 
-		if (!timerGo) {
+		if (!timerGo && !LevelDoneC) {
 									startTime2 -= Time.deltaTime;
 						currentTime2 = string.Format ("{0:0.0}", startTime2);
 

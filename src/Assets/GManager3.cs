@@ -29,7 +29,7 @@ public class GameManager3 : MonoBehaviour {
 	void Update() {
 
 		
-		if (!timerGo) {
+		if (!timerGo && !LevelDoneC) {
 			startTime3 -= Time.deltaTime;
 			currentTime3 = string.Format ("{0:0.0}", startTime3);
 			

@@ -29,7 +29,7 @@ public class GameManager4 : MonoBehaviour {
 	void Update() {
 
 		
-		if (!timerGo) {
+		if (!timerGo && !LevelDoneC) {
 			startTime4 -= Time.deltaTime;
 			currentTime4 = string.Format ("{0:0.0}", startTime4);
 			

@@ -29,7 +29,7 @@ public class GameManager5 : MonoBehaviour {
 	void Update() {
 
 		
-		if (!timerGo) {
+		if (!timerGo && !LevelDoneC) {
 			startTime5 -= Time.deltaTime;
 			currentTime5 = string.Format ("{0:0.0}", startTime5);
 			

@@ -30,7 +30,7 @@ public class GameManager6 : MonoBehaviour {
 	void Update() {
 
 		
-		if (!timerGo) {
+		if (!timerGo && !LevelDoneC) {
 			startTime6 -= Time.deltaTime;
 			currentTime6 = string.Format ("{0:0.0}", startTime6);
 			

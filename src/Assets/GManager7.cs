@@ -30,7 +30,7 @@ public class GameManager7 : MonoBehaviour {
 	void Update() {
 
 		
-		if (!timerGo) {
+		if (!timerGo && !LevelDoneC) {
 			startTime7 -= Time.deltaTime;
 			currentTime7 = string.Format ("{0:0.0}", startTime7);
 			

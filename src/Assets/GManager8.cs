@@ -29,7 +29,7 @@ public class GameManager8 : MonoBehaviour {
 	void Update() {
 
 		
-		if (!timerGo) {
+		if (!timerGo && !LevelDoneC) {
 			startTime8 -= Time.deltaTime;
 			currentTime8 = string.Format ("{0:0.0}", startTime8);
 			

@@ -27,7 +27,7 @@ public class GameManager9 : MonoBehaviour {
 		
 	void Update() {
 
-		if (!timerGo) {
+		if (!timerGo && !LevelDoneC) {
 						startTime9 -= Time.deltaTime;
 						currentTime9 = string.Format ("{0:0.0}", startTime9);
 

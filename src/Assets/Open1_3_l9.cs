@@ -172,6 +172,7 @@ public class open1_3_l9 : MonoBehaviour {
 						selected = false;
 						
 						light.enabled = false;
+						animation.Play("Card_close");
 					}
 
 				}////

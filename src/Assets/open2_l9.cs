@@ -117,6 +117,7 @@ public class open2_l9 : MonoBehaviour {
 					   {
 							selected = false;
 							light.enabled=false;						
+							animation.Play("Card_close");
 					   }
                		}
 				}

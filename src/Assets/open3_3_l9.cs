@@ -134,6 +134,7 @@ public class open3_3_l9 : MonoBehaviour {
 						}	else if ((!zaglushka)&&(hit.collider.gameObject.name!="Ta3_3"))	{
 							selected = false;
 							light.enabled = false;
+							animation.Play("Card_close");
 						}
 							}
 							

@@ -95,6 +95,7 @@ public class open6_1_l9 : MonoBehaviour {
 								
 								selected = false; 
 								light.enabled = false;
+								animation.Play("Card_close");
 							}
 						}
 					}

@@ -123,6 +123,7 @@ public class open2_2_l9 : MonoBehaviour {
 				  else if (zaglushka == false && hit.collider.gameObject.name != "Ta2_2"){
 					selected = false;
 					light.enabled = false;  
+					animation.Play("Card_close");
 				  }
 				}
 			}

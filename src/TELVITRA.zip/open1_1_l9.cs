@@ -104,6 +104,7 @@ public class open1_1_l9 : MonoBehaviour {
 						else if ((this.zaglushka == false)&&(hit.collider.gameObject.name !="Ta1_1")){
 						selected=false;
 						light.enabled=false;
+						animation.Play("Card_close");
 					}
 				}
 			}

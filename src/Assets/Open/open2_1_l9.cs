@@ -137,6 +137,7 @@ public class open2_1_l9 : MonoBehaviour {
 						{
 						selected=false;
 						light.enabled=false;
+						animation.Play("Card_close");
 						}
 						}
 					}

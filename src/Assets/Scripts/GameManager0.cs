@@ -52,11 +52,11 @@ public class GameManager0 : MonoBehaviour
 	void Update ()
 	{
 
-		if(curCount==4)
+		if(curCount==4 && guishka!=10)
 		{
 			guishka=8;
 		}
-		if(curCount==1)
+		if(curCount==1 && window==1)
 		{
 			window=2;
 			guishka=1;

@@ -73,6 +73,7 @@ public class open4_1_l9: MonoBehaviour {
 						else if (zaglushka != true && ray.collider.gameObject.name != "Ta4_1"){  
 							selected =false;
 							light.enabled = false;	
+							animation.Play("Card_close");
 						}
 						
 					}	

@@ -142,6 +142,7 @@ public class open3_2_l9 : MonoBehaviour {
 				else if(!zaglushka && hit.collider.gameObject.name !="Ta3_2"){
 					selected = false;
 					light.enabled = false;
+					animation.Play("Card_close");
 				}
 
 	}		

@@ -127,6 +127,7 @@ void Update() {
 				}else if (!zaglushka && hit.collider.gameObject.name != "Ta3"){
 				selected = false;
 					light.enabled=false;
+					animation.Play("Card_close");
 					}
 			}// close tagFinish
 			}//close raycast

@@ -99,6 +99,7 @@ public class open7_1_l9 : MonoBehaviour
 						
 						selected = false;
 						light.enabled = false;
+						animation.Play("Card_close");
 					}
 
 					

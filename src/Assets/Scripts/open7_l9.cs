@@ -100,6 +100,7 @@ public class open7_l9 : MonoBehaviour
 
 						selected = false;
 						light.enabled = false;
+						animation.Play("Card_close");
 					}
 
 					

@@ -73,6 +73,7 @@ public class open4_l9 : MonoBehaviour {
 							
 								selected = false;
 								light.enabled = false;
+								animation.Play("Card_close");
 								}
 						}
 					}

@@ -79,6 +79,7 @@ public class open5_l9: MonoBehaviour
 								} else if (zaglushka == false && hit.collider.gameObject.name != "Ta5") {
 						selected = false;
             light.enabled = false;
+            animation.Play("Card_close");
 								}
 								
 		

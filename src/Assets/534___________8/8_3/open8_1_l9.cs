@@ -125,6 +125,7 @@ public class open8_1_l9 : MonoBehaviour {
 							selected = false;
 							
 							light.enabled = false;
+							animation.Play("Card_close");
 						}		
 						
 						

@@ -127,6 +127,7 @@ public class open1_2_l9 : MonoBehaviour
                         {
                             selected = false;
                             light.enabled = false;
+                            animation.Play("Card_close");
                         }
                     }
 

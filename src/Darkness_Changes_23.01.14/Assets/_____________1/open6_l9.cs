@@ -89,6 +89,7 @@ public class open6_l9 : MonoBehaviour {
 					{
 						selected = false;
 						light.enabled = false;
+						animation.Play("Card_close");
 					}
 				}	
 			}

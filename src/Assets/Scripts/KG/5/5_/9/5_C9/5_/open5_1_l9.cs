@@ -91,6 +91,7 @@ public class open5_1_l9 : MonoBehaviour
 						{
 							selected =  false;
 							light.enabled = false;
+							animation.Play("Card_close");
 						}
 					}
 					
