@@ -76,12 +76,10 @@ public class GameManager : MonoBehaviour {
 	void OnGUI()
 	{
 
-		float cC = (float)ClickCount;
-		float nC = (float)ClickNeedCount;
 
 
 		if (!timerGo) {
-						score = startTime * (nC - cC);
+						score = startTime * (ClickNeedCount - ClickCount);
 						PlayerPrefs.SetFloat ("score", score);
 				}
 		GUI.skin = skin;

@@ -76,12 +76,10 @@ public class GameManager10 : MonoBehaviour {
 	void OnGUI()
 	{
 
-		float cC = (float)ClickCount10;
-		float nC = (float)ClickNeedCount10;
 
 
 		if (!timerGo) {
-						score10 = startTime10 * (nC - cC);
+						score10 = startTime10 * (ClickNeedCount10 - ClickCount10);
 						PlayerPrefs.SetFloat ("score10", score10);
 						print (score10);
 				}

@@ -79,12 +79,10 @@ public class GameManager11 : MonoBehaviour {
 	void OnGUI()
 	{
 		
-		float cC = (float)ClickCount11;
-		float nC = (float)ClickNeedCount11;
 		
 		
 		if (!timerGo) {
-			score11 = startTime11 * (nC - cC);
+			score11 = startTime11 * (ClickNeedCount11 - ClickCount11);
 			PlayerPrefs.SetFloat ("score11", score11);
 			print (score11);
 		}

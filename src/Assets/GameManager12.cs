@@ -81,12 +81,10 @@ public class GameManager12 : MonoBehaviour {
 	void OnGUI()
 	{
 		
-		float cC = (float)ClickCount12;
-		float nC = (float)ClickNeedCount12;
 		
 		
 		if (!timerGo) {
-			score12 = startTime12 * (nC - cC);
+			score12 = startTime12 * (ClickNeedCount12 - ClickCount12);
 			PlayerPrefs.SetFloat ("score12", score12);
 			
 		}

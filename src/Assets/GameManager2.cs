@@ -80,12 +80,10 @@ public class GameManager2 : MonoBehaviour {
 	void OnGUI()
 	{
 
-		float cC = (float)ClickCount2;
-		float nC = (float)ClickNeedCount2;
 
 
 		   if (!timerGo) {
-			score2=startTime2 * (nC - cC);
+			score2=startTime2 * (ClickNeedCount2 - ClickCount2);
 				PlayerPrefs.SetFloat("score2", score2);
 				}
 		GUI.skin = skin;

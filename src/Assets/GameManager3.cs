@@ -73,11 +73,9 @@ public class GameManager3 : MonoBehaviour {
 	void OnGUI()
 	{
 
-		float cC = (float)ClickCount3;
-		float nC = (float)ClickNeedCount3;
 
 		if (!timerGo) {
-			score3=startTime3 * (nC - cC);
+			score3=startTime3 * (ClickNeedCount3 - ClickCount3);
 			PlayerPrefs.SetFloat("score3", score3);
 					}
 		GUI.skin = skin;

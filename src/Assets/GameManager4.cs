@@ -73,11 +73,9 @@ public class GameManager4 : MonoBehaviour {
 	void OnGUI()
 	{
 
-		float cC = (float)ClickCount4;
-		float nC = (float)ClickNeedCount4;
 
 		if (!timerGo) {
-			score4=startTime4 * (nC - cC);
+			score4=startTime4 * (ClickNeedCount4 - ClickCount4);
 			PlayerPrefs.SetFloat("score4", score4);
 			}
 

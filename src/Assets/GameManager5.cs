@@ -79,11 +79,9 @@ public class GameManager5 : MonoBehaviour {
 	void OnGUI()
 	{
 
-		float cC = (float)ClickCount5;
-		float nC = (float)ClickNeedCount5;
 
 		if (!timerGo) {
-			score5=startTime5 * (nC - cC);
+			score5=startTime5 * (ClickNeedCount5 - ClickCount5);
 			PlayerPrefs.SetFloat("score5", score5);
 			print (score5);
 			}

@@ -72,11 +72,9 @@ public class GameManager6 : MonoBehaviour {
 	void OnGUI()
 	{
 
-		float cC = (float)ClickCount6;
-		float nC = (float)ClickNeedCount6;
 
 		if (!timerGo) {
-			score6=startTime6 * (nC - cC);
+			score6=startTime6 * (ClickNeedCount6 - ClickCount6);
 			PlayerPrefs.SetFloat("score6", score6);
 			}
 

@@ -75,11 +75,9 @@ public class GameManager7 : MonoBehaviour {
 	void OnGUI()
 	{
 
-		float cC = (float)ClickCount7;
-		float nC = (float)ClickNeedCount7;
 
 		if (!timerGo) {
-			score7=startTime7 * (nC - cC);
+			score7=startTime7 * (ClickNeedCount7 - ClickCount7);
 			PlayerPrefs.SetFloat("score7", score7);
 			print (score7);
 			}

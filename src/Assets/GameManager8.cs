@@ -73,11 +73,9 @@ public class GameManager8 : MonoBehaviour {
 	void OnGUI()
 	{
 
-		float cC = (float)ClickCount8;
-		float nC = (float)ClickNeedCount8;
 
 		if (!timerGo) {
-			score8=startTime8 * (nC - cC);
+			score8=startTime8 * (ClickNeedCount8 - ClickCount8);
 			PlayerPrefs.SetFloat("score8", score8);
 			print (score8);
 			}

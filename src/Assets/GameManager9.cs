@@ -70,12 +70,10 @@ public class GameManager9 : MonoBehaviour {
 	void OnGUI()
 	{
 
-		float cC = (float)ClickCount9;
-		float nC = (float)ClickNeedCount9;
 
 
 		if (!timerGo) {
-						score9 = startTime9 * (nC - cC);
+						score9 = startTime9 * (ClickNeedCount9 - ClickCount9);
 						PlayerPrefs.SetFloat ("score9", score9);
 				}
 		GUI.skin = skin;

@@ -26,7 +26,7 @@ public class Settings8 : MonoBehaviour
 		GUI.skin = settings;
 		if (window == 1)
 		{
-			if (PlayerPrefs.GetInt("ru") == 1 && GUI.Button(new Rect((float)(Screen.width - 227), 0f, 227f, 82f), "Заново", "Butt"))
+			if (PlayerPrefs.GetInt("ru") == 1 && GUI.Button(new Rect(Screen.width - 227, 0f, 227f, 82f), "Заново", "Butt"))
 			{
 				Application.LoadLevel("Level8");
 				Trigger8.LevelDone = false;
@@ -38,7 +38,7 @@ public class Settings8 : MonoBehaviour
 				GameManager8.ClickCount8 = 0;
 				Time.timeScale = 1f;
 			}
-			if (PlayerPrefs.GetInt("en") == 1 && GUI.Button(new Rect((float)(Screen.width - 227), 0f, 227f, 82f), "Restart", "Butt"))
+			if (PlayerPrefs.GetInt("en") == 1 && GUI.Button(new Rect(Screen.width - 227, 0f, 227f, 82f), "Restart", "Butt"))
 			{
 				Application.LoadLevel("Level8");
 				Trigger8.LevelDone = false;
@@ -50,7 +50,7 @@ public class Settings8 : MonoBehaviour
 				GameManager8.ClickCount8 = 0;
 				Time.timeScale = 1f;
 			}
-			if (PlayerPrefs.GetInt("de") == 1 && GUI.Button(new Rect((float)(Screen.width - 227), 0f, 227f, 82f), "Nochmals", "Butt"))
+			if (PlayerPrefs.GetInt("de") == 1 && GUI.Button(new Rect(Screen.width - 227, 0f, 227f, 82f), "Nochmals", "Butt"))
 			{
 				Application.LoadLevel("Level8");
 				Trigger8.LevelDone = false;
@@ -62,7 +62,7 @@ public class Settings8 : MonoBehaviour
 				GameManager8.ClickCount8 = 0;
 				Time.timeScale = 1f;
 			}
-			if (PlayerPrefs.GetInt("ru") == 1 && GUI.Button(new Rect((float)(Screen.width - 227), 82f, 227f, 53f), "Настройки", "Butt2") && !windowoff)
+			if (PlayerPrefs.GetInt("ru") == 1 && GUI.Button(new Rect(Screen.width - 227, 82f, 227f, 53f), "Настройки", "Butt2") && !windowoff)
 			{
 				this.window = 2;
 				audio.loop = true;
@@ -74,7 +74,7 @@ public class Settings8 : MonoBehaviour
 				Time.timeScale = 0f;
 				this.PauseMesh.SetActive(true);
 			}
-			if (PlayerPrefs.GetInt("en") == 1 && GUI.Button(new Rect((float)(Screen.width - 227), 82f, 227f, 53f), "Settings", "Butt2") && !windowoff)
+			if (PlayerPrefs.GetInt("en") == 1 && GUI.Button(new Rect(Screen.width - 227, 82f, 227f, 53f), "Settings", "Butt2") && !windowoff)
 			{
 				this.window = 2;
 				audio.loop = true;
@@ -86,7 +86,7 @@ public class Settings8 : MonoBehaviour
 				Time.timeScale = 0f;
 				this.PauseMesh.SetActive(true);
 			}
-			if (PlayerPrefs.GetInt("de") == 1 && GUI.Button(new Rect((float)(Screen.width - 227), 82f, 227f, 53f), "Einstellungen", "Butt2") && !windowoff)
+			if (PlayerPrefs.GetInt("de") == 1 && GUI.Button(new Rect(Screen.width - 227, 82f, 227f, 53f), "Einstellungen", "Butt2") && !windowoff)
 			{
 				this.window = 2;
 				audio.loop = true;
@@ -98,7 +98,7 @@ public class Settings8 : MonoBehaviour
 				Time.timeScale = 0f;
 				this.PauseMesh.SetActive(true);
 			}
-			if (PlayerPrefs.GetInt("ru") == 1 && GUI.Button(new Rect((float)(Screen.width - 227), 135f, 227f, 106f), "Супер", "Butt3"))
+			if (PlayerPrefs.GetInt("ru") == 1 && GUI.Button(new Rect(Screen.width - 227, 135f, 227f, 106f), "Супер", "Butt3"))
 			{
 				audio.PlayOneShot(this.select, 0.7f);
 				if (!windowoff)
@@ -115,7 +115,7 @@ public class Settings8 : MonoBehaviour
 					Time.timeScale = 0f;
 				}
 			}
-			if (PlayerPrefs.GetInt("en") == 1 && GUI.Button(new Rect((float)(Screen.width - 227), 135f, 227f, 106f), "Super", "Butt3"))
+			if (PlayerPrefs.GetInt("en") == 1 && GUI.Button(new Rect(Screen.width - 227, 135f, 227f, 106f), "Super", "Butt3"))
 			{
 				audio.PlayOneShot(this.select, 0.7f);
 				if (!windowoff)
@@ -132,7 +132,7 @@ public class Settings8 : MonoBehaviour
 					Time.timeScale = 0f;
 				}
 			}
-			if (PlayerPrefs.GetInt("de") == 1 && GUI.Button(new Rect((float)(Screen.width - 227), 135f, 227f, 106f), "Super", "Butt3"))
+			if (PlayerPrefs.GetInt("de") == 1 && GUI.Button(new Rect(Screen.width - 227, 135f, 227f, 106f), "Super", "Butt3"))
 			{
 				audio.PlayOneShot(this.select, 0.7f);
 				if (!windowoff)
@@ -152,7 +152,7 @@ public class Settings8 : MonoBehaviour
 		}
 		if (this.window == 2)
 		{
-			if (PlayerPrefs.GetInt("ru") == 1 && GUI.Button(new Rect((float)(Screen.width / 2 - 150), (float)(Screen.height / 2 - 230), 308f, 80f), "Продолжить", "Butt4"))
+			if (PlayerPrefs.GetInt("ru") == 1 && GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 230, 308f, 80f), "Продолжить", "Butt4"))
 			{
 				audio.loop = true;
 				audio.clip = go;
@@ -164,7 +164,7 @@ public class Settings8 : MonoBehaviour
 				this.window = 1;
 				this.PauseMesh.SetActive(false);
 			}
-			if (PlayerPrefs.GetInt("en") == 1 && GUI.Button(new Rect((float)(Screen.width / 2 - 150), (float)(Screen.height / 2 - 230), 308f, 80f), "Resume", "Butt4"))
+			if (PlayerPrefs.GetInt("en") == 1 && GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 230, 308f, 80f), "Resume", "Butt4"))
 			{
 				audio.loop = true;
 				audio.clip = go;
@@ -176,7 +176,7 @@ public class Settings8 : MonoBehaviour
 				this.window = 1;
 				this.PauseMesh.SetActive(false);
 			}
-			if (PlayerPrefs.GetInt("de") == 1 && GUI.Button(new Rect((float)(Screen.width / 2 - 150), (float)(Screen.height / 2 - 230), 308f, 80f), "Fortsetzen", "Butt4"))
+			if (PlayerPrefs.GetInt("de") == 1 && GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 230, 308f, 80f), "Fortsetzen", "Butt4"))
 			{
 				audio.loop = true;
 				audio.clip = go;
@@ -188,84 +188,84 @@ public class Settings8 : MonoBehaviour
 				this.window = 1;
 				this.PauseMesh.SetActive(false);
 			}
-			if (PlayerPrefs.GetInt("ru") == 1 && GUI.Button(new Rect((float)(Screen.width / 2 - 150), (float)(Screen.height / 2 - 150), 308f, 60f), "Видео", "Butt5"))
+			if (PlayerPrefs.GetInt("ru") == 1 && GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 150, 308f, 60f), "Видео", "Butt5"))
 			{
 			}
-			if (PlayerPrefs.GetInt("en") == 1 && GUI.Button(new Rect((float)(Screen.width / 2 - 150), (float)(Screen.height / 2 - 150), 308f, 60f), "Video", "Butt5"))
+			if (PlayerPrefs.GetInt("en") == 1 && GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 150, 308f, 60f), "Video", "Butt5"))
 			{
 			}
-			if (PlayerPrefs.GetInt("de") == 1 && GUI.Button(new Rect((float)(Screen.width / 2 - 150), (float)(Screen.height / 2 - 150), 308f, 60f), "Video", "Butt5"))
+			if (PlayerPrefs.GetInt("de") == 1 && GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 150, 308f, 60f), "Video", "Butt5"))
 			{
 			}
-			if (PlayerPrefs.GetInt("ru") == 1 && (this.goodToggle = GUI.Toggle(new Rect((float)(Screen.width / 2 - 150), (float)(Screen.height / 2 - 90), 308f, 31f), this.goodToggle, "Плохое", "Butt6")))
-			{
-				this.fantasticToggle = false;
-				this.perfectToggle = false;
-				QualitySettings.SetQualityLevel(1);
-			}
-			if (PlayerPrefs.GetInt("en") == 1 && (this.goodToggle = GUI.Toggle(new Rect((float)(Screen.width / 2 - 150), (float)(Screen.height / 2 - 90), 308f, 31f), this.goodToggle, "Weak", "Butt6")))
+			if (PlayerPrefs.GetInt("ru") == 1 && (this.goodToggle = GUI.Toggle(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 90, 308f, 31f), this.goodToggle, "Плохое", "Butt6")))
 			{
 				this.fantasticToggle = false;
 				this.perfectToggle = false;
 				QualitySettings.SetQualityLevel(1);
 			}
-			if (PlayerPrefs.GetInt("de") == 1 && (this.goodToggle = GUI.Toggle(new Rect((float)(Screen.width / 2 - 150), (float)(Screen.height / 2 - 90), 308f, 31f), this.goodToggle, "Gering", "Butt6")))
+			if (PlayerPrefs.GetInt("en") == 1 && (this.goodToggle = GUI.Toggle(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 90, 308f, 31f), this.goodToggle, "Weak", "Butt6")))
 			{
 				this.fantasticToggle = false;
 				this.perfectToggle = false;
 				QualitySettings.SetQualityLevel(1);
 			}
-			if (PlayerPrefs.GetInt("ru") == 1 && (this.perfectToggle = GUI.Toggle(new Rect((float)(Screen.width / 2 - 150), (float)(Screen.height / 2 - 59), 308f, 27f), this.perfectToggle, "Среднее", "Butt7")))
+			if (PlayerPrefs.GetInt("de") == 1 && (this.goodToggle = GUI.Toggle(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 90, 308f, 31f), this.goodToggle, "Gering", "Butt6")))
+			{
+				this.fantasticToggle = false;
+				this.perfectToggle = false;
+				QualitySettings.SetQualityLevel(1);
+			}
+			if (PlayerPrefs.GetInt("ru") == 1 && (this.perfectToggle = GUI.Toggle(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 59, 308f, 27f), this.perfectToggle, "Среднее", "Butt7")))
 			{
 				this.goodToggle = false;
 				this.fantasticToggle = false;
 				QualitySettings.SetQualityLevel(3);
 			}
-			if (PlayerPrefs.GetInt("en") == 1 && (this.perfectToggle = GUI.Toggle(new Rect((float)(Screen.width / 2 - 150), (float)(Screen.height / 2 - 59), 308f, 27f), this.perfectToggle, "Medium", "Butt7")))
+			if (PlayerPrefs.GetInt("en") == 1 && (this.perfectToggle = GUI.Toggle(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 59, 308f, 27f), this.perfectToggle, "Medium", "Butt7")))
 			{
 				this.goodToggle = false;
 				this.fantasticToggle = false;
 				QualitySettings.SetQualityLevel(3);
 			}
-			if (PlayerPrefs.GetInt("de") == 1 && (this.perfectToggle = GUI.Toggle(new Rect((float)(Screen.width / 2 - 150), (float)(Screen.height / 2 - 59), 308f, 27f), this.perfectToggle, "Medium", "Butt7")))
+			if (PlayerPrefs.GetInt("de") == 1 && (this.perfectToggle = GUI.Toggle(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 59, 308f, 27f), this.perfectToggle, "Medium", "Butt7")))
 			{
 				this.goodToggle = false;
 				this.fantasticToggle = false;
 				QualitySettings.SetQualityLevel(3);
 			}
-			if (PlayerPrefs.GetInt("ru") == 1 && (this.fantasticToggle = GUI.Toggle(new Rect((float)(Screen.width / 2 - 150), (float)(Screen.height / 2 - 32), 308f, 44f), this.fantasticToggle, "Хорошее", "Butt8")))
+			if (PlayerPrefs.GetInt("ru") == 1 && (this.fantasticToggle = GUI.Toggle(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 32, 308f, 44f), this.fantasticToggle, "Хорошее", "Butt8")))
 			{
 				this.goodToggle = false;
 				this.perfectToggle = false;
 				QualitySettings.SetQualityLevel(5);
 			}
-			if (PlayerPrefs.GetInt("en") == 1 && (this.fantasticToggle = GUI.Toggle(new Rect((float)(Screen.width / 2 - 150), (float)(Screen.height / 2 - 32), 308f, 44f), this.fantasticToggle, "Fantastic", "Butt8")))
+			if (PlayerPrefs.GetInt("en") == 1 && (this.fantasticToggle = GUI.Toggle(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 32, 308f, 44f), this.fantasticToggle, "Fantastic", "Butt8")))
 			{
 				this.goodToggle = false;
 				this.perfectToggle = false;
 				QualitySettings.SetQualityLevel(5);
 			}
-			if (PlayerPrefs.GetInt("de") == 1 && (this.fantasticToggle = GUI.Toggle(new Rect((float)(Screen.width / 2 - 150), (float)(Screen.height / 2 - 32), 308f, 44f), this.fantasticToggle, "Fantastisch", "Butt8")))
+			if (PlayerPrefs.GetInt("de") == 1 && (this.fantasticToggle = GUI.Toggle(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 32, 308f, 44f), this.fantasticToggle, "Fantastisch", "Butt8")))
 			{
 				this.goodToggle = false;
 				this.perfectToggle = false;
 				QualitySettings.SetQualityLevel(5);
 			}
-			if (PlayerPrefs.GetInt("ru") == 1 && GUI.Button(new Rect((float)(Screen.width / 2 - 150), (float)(Screen.height / 2 + 88), 308f, 119f), "Загрузка", "Butt10"))
+			if (PlayerPrefs.GetInt("ru") == 1 && GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 + 88, 308f, 119f), "Загрузка", "Butt10"))
 			{
 				audio.PlayOneShot(this.select, 0.7f);
 				this.load.SetActive(true);
 				Time.timeScale = 1f;
 				base.StartCoroutine(this.FadeInSeconds(1f));
 			}
-			if (PlayerPrefs.GetInt("en") == 1 && GUI.Button(new Rect((float)(Screen.width / 2 - 150), (float)(Screen.height / 2 + 88), 308f, 119f), "Load", "Butt10"))
+			if (PlayerPrefs.GetInt("en") == 1 && GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 + 88, 308f, 119f), "Load", "Butt10"))
 			{
 				audio.PlayOneShot(this.select, 0.7f);
 				this.load.SetActive(true);
 				Time.timeScale = 1f;
 				base.StartCoroutine(this.FadeInSeconds(1f));
 			}
-			if (PlayerPrefs.GetInt("de") == 1 && GUI.Button(new Rect((float)(Screen.width / 2 - 150), (float)(Screen.height / 2 + 88), 308f, 119f), "Levels", "Butt10"))
+			if (PlayerPrefs.GetInt("de") == 1 && GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 + 88, 308f, 119f), "Levels", "Butt10"))
 			{
 				audio.PlayOneShot(this.select, 0.7f);
 				this.load.SetActive(true);
@@ -274,23 +274,23 @@ public class Settings8 : MonoBehaviour
 			}
 			if (PlayerPrefs.GetInt("ru") == 1)
 			{
-				GUI.Box(new Rect((float)(Screen.width / 2 - 150), (float)(Screen.height / 2 + 12), 308f, 76f), "Звук", "Butt9");
-				AudioListener.volume = GUI.HorizontalSlider(new Rect((float)(Screen.width / 2 - 50), (float)(Screen.height / 2 + 60), 120f, 93f), AudioListener.volume, 0f, 1f);
+				GUI.Box(new Rect(Screen.width / 2 - 150, Screen.height / 2 + 12, 308f, 76f), "Звук", "Butt9");
+				AudioListener.volume = GUI.HorizontalSlider(new Rect(Screen.width / 2 - 50, Screen.height / 2 + 60, 120f, 93f), AudioListener.volume, 0f, 1f);
 			}
 			if (PlayerPrefs.GetInt("en") == 1)
 			{
-				GUI.Box(new Rect((float)(Screen.width / 2 - 150), (float)(Screen.height / 2 + 12), 308f, 76f), "Sound", "Butt9");
-				AudioListener.volume = GUI.HorizontalSlider(new Rect((float)(Screen.width / 2 - 50), (float)(Screen.height / 2 + 60), 120f, 93f), AudioListener.volume, 0f, 1f);
+				GUI.Box(new Rect(Screen.width / 2 - 150, Screen.height / 2 + 12, 308f, 76f), "Sound", "Butt9");
+				AudioListener.volume = GUI.HorizontalSlider(new Rect(Screen.width / 2 - 50, Screen.height / 2 + 60, 120f, 93f), AudioListener.volume, 0f, 1f);
 			}
 			if (PlayerPrefs.GetInt("de") == 1)
 			{
-				GUI.Box(new Rect((float)(Screen.width / 2 - 150), (float)(Screen.height / 2 + 12), 308f, 76f), "Laut", "Butt9");
-				AudioListener.volume = GUI.HorizontalSlider(new Rect((float)(Screen.width / 2 - 50), (float)(Screen.height / 2 + 60), 120f, 93f), AudioListener.volume, 0f, 1f);
+				GUI.Box(new Rect(Screen.width / 2 - 150, Screen.height / 2 + 12, 308f, 76f), "Laut", "Butt9");
+				AudioListener.volume = GUI.HorizontalSlider(new Rect(Screen.width / 2 - 50, Screen.height / 2 + 60, 120f, 93f), AudioListener.volume, 0f, 1f);
 			}
 		}
 		if (this.window == 3)
 		{
-			if (PlayerPrefs.GetInt("en") == 1 && GUI.Button(new Rect((float)(Screen.width / 2 - 150), (float)(Screen.height / 2 - 230), 308f, 80f), "Resume", "Butt4"))
+			if (PlayerPrefs.GetInt("en") == 1 && GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 230, 308f, 80f), "Resume", "Butt4"))
 			{
 				audio.loop = true;
 				audio.clip = go;
@@ -302,7 +302,7 @@ public class Settings8 : MonoBehaviour
 				this.window = 1;
 				this.PauseMesh.SetActive(false);
 			}
-			if (PlayerPrefs.GetInt("ru") == 1 && GUI.Button(new Rect((float)(Screen.width / 2 - 150), (float)(Screen.height / 2 - 230), 308f, 80f), "Продолжить", "Butt4"))
+			if (PlayerPrefs.GetInt("ru") == 1 && GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 230, 308f, 80f), "Продолжить", "Butt4"))
 			{
 				audio.loop = true;
 				audio.clip = go;
@@ -314,7 +314,7 @@ public class Settings8 : MonoBehaviour
 				this.window = 1;
 				this.PauseMesh.SetActive(false);
 			}
-			if (PlayerPrefs.GetInt("de") == 1 && GUI.Button(new Rect((float)(Screen.width / 2 - 150), (float)(Screen.height / 2 - 230), 308f, 80f), "Fortsetzen", "Butt4"))
+			if (PlayerPrefs.GetInt("de") == 1 && GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 230, 308f, 80f), "Fortsetzen", "Butt4"))
 			{
 				audio.loop = true;
 				audio.clip = go;
@@ -326,74 +326,74 @@ public class Settings8 : MonoBehaviour
 				this.window = 1;
 				this.PauseMesh.SetActive(false);
 			}
-			if (PlayerPrefs.GetInt("en") == 1 && GUI.Button(new Rect((float)(Screen.width / 2 - 150), (float)(Screen.height / 2 - 150), 308f, 60f), "For silver:", "Butt5"))
+			if (PlayerPrefs.GetInt("en") == 1 && GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 150, 308f, 60f), "For silver:", "Butt5"))
 			{
 			}
-			if (PlayerPrefs.GetInt("ru") == 1 && GUI.Button(new Rect((float)(Screen.width / 2 - 150), (float)(Screen.height / 2 - 150), 308f, 60f), "Для серебра:", "Butt5"))
+			if (PlayerPrefs.GetInt("ru") == 1 && GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 150, 308f, 60f), "Для серебра:", "Butt5"))
 			{
 			}
-			if (PlayerPrefs.GetInt("de") == 1 && GUI.Button(new Rect((float)(Screen.width / 2 - 150), (float)(Screen.height / 2 - 150), 308f, 60f), "Für Silber:", "Butt5"))
+			if (PlayerPrefs.GetInt("de") == 1 && GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 150, 308f, 60f), "Für Silber:", "Butt5"))
 			{
 			}
 			if (PlayerPrefs.GetInt("ru") == 1)
 			{
-				if (GUI.Button(new Rect((float)(Screen.width / 2 - 150), (float)(Screen.height / 2 - 90), 308f, 31f), "< 35 секунд", "Butt6"))
+				if (GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 90, 308f, 31f), "< 35 секунд", "Butt6"))
 				{
 				}
-				if (GUI.Button(new Rect((float)(Screen.width / 2 - 150), (float)(Screen.height / 2 - 59), 308f, 27f), string.Empty, "Butt7"))
+				if (GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 59, 308f, 27f), string.Empty, "Butt7"))
 				{
 				}
-				if (GUI.Button(new Rect((float)(Screen.width / 2 - 150), (float)(Screen.height / 2 - 32), 308f, 44f), "Для золота:", "Butt8_8"))
+				if (GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 32, 308f, 44f), "Для золота:", "Butt8_8"))
 				{
 				}
-				if (GUI.Button(new Rect((float)(Screen.width / 2 - 150), (float)(Screen.height / 2 + 88), 308f, 119f), "Загрузка", "Butt10"))
+				if (GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 + 88, 308f, 119f), "Загрузка", "Butt10"))
 				{
 					audio.PlayOneShot(this.select, 0.7f);
 					this.load.SetActive(true);
 					Time.timeScale = 1f;
 					base.StartCoroutine(this.FadeInSeconds(1f));
 				}
-				GUI.Box(new Rect((float)(Screen.width / 2 - 150), (float)(Screen.height / 2 + 12), 308f, 76f), "< 45 секунд", "Butt5_5");
+				GUI.Box(new Rect(Screen.width / 2 - 150, Screen.height / 2 + 12, 308f, 76f), "< 45 секунд", "Butt5_5");
 			}
 			if (PlayerPrefs.GetInt("en") == 1)
 			{
-				if (GUI.Button(new Rect((float)(Screen.width / 2 - 150), (float)(Screen.height / 2 - 90), 308f, 31f), "< 35 seconds", "Butt6"))
+				if (GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 90, 308f, 31f), "< 35 seconds", "Butt6"))
 				{
 				}
-				if (GUI.Button(new Rect((float)(Screen.width / 2 - 150), (float)(Screen.height / 2 - 59), 308f, 27f), string.Empty, "Butt7"))
+				if (GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 59, 308f, 27f), string.Empty, "Butt7"))
 				{
 				}
-				if (GUI.Button(new Rect((float)(Screen.width / 2 - 150), (float)(Screen.height / 2 - 32), 308f, 44f), "For gold:", "Butt8_8"))
+				if (GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 32, 308f, 44f), "For gold:", "Butt8_8"))
 				{
 				}
-				if (GUI.Button(new Rect((float)(Screen.width / 2 - 150), (float)(Screen.height / 2 + 88), 308f, 119f), "Load", "Butt10"))
+				if (GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 + 88, 308f, 119f), "Load", "Butt10"))
 				{
 					audio.PlayOneShot(this.select, 0.7f);
 					this.load.SetActive(true);
 					Time.timeScale = 1f;
 					base.StartCoroutine(this.FadeInSeconds(1f));
 				}
-				GUI.Box(new Rect((float)(Screen.width / 2 - 150), (float)(Screen.height / 2 + 12), 308f, 76f), "< 45 seconds", "Butt5_5");
+				GUI.Box(new Rect(Screen.width / 2 - 150, Screen.height / 2 + 12, 308f, 76f), "< 45 seconds", "Butt5_5");
 			}
 			if (PlayerPrefs.GetInt("de") == 1)
 			{
-				if (GUI.Button(new Rect((float)(Screen.width / 2 - 150), (float)(Screen.height / 2 - 90), 308f, 31f), "< 35 sekunden", "Butt6"))
+				if (GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 90, 308f, 31f), "< 35 sekunden", "Butt6"))
 				{
 				}
-				if (GUI.Button(new Rect((float)(Screen.width / 2 - 150), (float)(Screen.height / 2 - 59), 308f, 27f), string.Empty, "Butt7"))
+				if (GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 59, 308f, 27f), string.Empty, "Butt7"))
 				{
 				}
-				if (GUI.Button(new Rect((float)(Screen.width / 2 - 150), (float)(Screen.height / 2 - 32), 308f, 44f), "Für Gold:", "Butt8_8"))
+				if (GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 32, 308f, 44f), "Für Gold:", "Butt8_8"))
 				{
 				}
-				if (GUI.Button(new Rect((float)(Screen.width / 2 - 150), (float)(Screen.height / 2 + 88), 308f, 119f), "Levels", "Butt10"))
+				if (GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 + 88, 308f, 119f), "Levels", "Butt10"))
 				{
 					audio.PlayOneShot(this.select, 0.7f);
 					this.load.SetActive(true);
 					Time.timeScale = 1f;
 					base.StartCoroutine(this.FadeInSeconds(1f));
 				}
-				GUI.Box(new Rect((float)(Screen.width / 2 - 150), (float)(Screen.height / 2 + 12), 308f, 76f), "< 45 sekunden", "Butt5_5");
+				GUI.Box(new Rect(Screen.width / 2 - 150, Screen.height / 2 + 12, 308f, 76f), "< 45 sekunden", "Butt5_5");
 			}
 		}
 	}

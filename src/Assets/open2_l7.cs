@@ -55,8 +55,8 @@ public class open2_l7 : MonoBehaviour {
 						audio.PlayOneShot(getPare,2.1f);
 						rigidbody.useGravity = true;
 						hit.collider.rigidbody.useGravity = true;
-						((Animator)Pare.GetComponent(typeof(Animator))).enabled = false;
-						((Animator)Pare_1.GetComponent(typeof(Animator))).enabled = false;
+						Pare.GetComponent<Animator>().enabled = false;
+						Pare_1.GetComponent<Animator>().enabled = false;
 						Destroy(t1_1.GetComponent("open2_1_l7"));
 						Destroy(GetComponent("open2_l7"));
 						zaglushka=true;
@@ -78,8 +78,8 @@ public class open2_l7 : MonoBehaviour {
 							audio.PlayOneShot(getPare,2.1f);
 							rigidbody.useGravity = true;
 							hit.collider.rigidbody.useGravity = true;
-							((Animator)Pare.GetComponent(typeof(Animator))).enabled = false;
-							((Animator)Pare_2.GetComponent(typeof(Animator))).enabled = false;
+							Pare.GetComponent<Animator>().enabled = false;
+							Pare_2.GetComponent<Animator>().enabled = false;
 							Destroy(t1_2.GetComponent("open2_2_l7"));
 							Destroy(GetComponent("open2_l7"));
 							zaglushka=true;
@@ -102,8 +102,8 @@ public class open2_l7 : MonoBehaviour {
 							audio.PlayOneShot(getPare,2.1f);
 							rigidbody.useGravity = true;
 							hit.collider.rigidbody.useGravity = true;
-							((Animator)Pare.GetComponent(typeof(Animator))).enabled = false;
-							((Animator)Pare_3.GetComponent(typeof(Animator))).enabled = false;
+							Pare.GetComponent<Animator>().enabled = false;
+							Pare_3.GetComponent<Animator>().enabled = false;
 							Destroy(t1_3.GetComponent("open2_3_l7"));
 							Destroy(GetComponent("open2_l7"));
 							zaglushka=true;

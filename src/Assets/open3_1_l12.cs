@@ -72,7 +72,7 @@ public class open3_1_l12 : MonoBehaviour {
 							Destroy(light, 2f);
 							audio.PlayOneShot(getPare,2.1f);
 							rigidbody.useGravity = true;
-							((Animator)Pare_2.GetComponent(typeof(Animator))).enabled = false;
+							Pare_2.GetComponent<Animator>().enabled = false;
 							hit.collider.rigidbody.useGravity = true;
 							Destroy(t3_2.GetComponent("open3_2_l12"));
 							Destroy(GetComponent("open3_1_l12"));
@@ -95,7 +95,7 @@ public class open3_1_l12 : MonoBehaviour {
 							Destroy(light, 2f);
 							audio.PlayOneShot(getPare,2.1f);
 							rigidbody.useGravity = true;
-							((Animator)Pare_3.GetComponent(typeof(Animator))).enabled = false;
+							Pare_3.GetComponent<Animator>().enabled = false;
 							hit.collider.rigidbody.useGravity = true;
 							Destroy(t3_3.GetComponent("open3_3_l12"));
 							Destroy(GetComponent("open3_1_l12"));

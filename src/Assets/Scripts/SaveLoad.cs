@@ -230,8 +230,7 @@ public class SaveLoad : MonoBehaviour
 		PlayerPrefs.SetFloat("total2", total2);
 		PlayerPrefs.SetFloat("total3",total3);
 		PlayerPrefs.SetFloat("totalact1",totalact1);
-		int PTOTAL = (int)PlayerPrefs.GetFloat("totalact1",totalact1);
-		PlayerPrefs.SetInt("ptotal", PTOTAL);
+		PlayerPrefs.SetInt("ptotal", (int)PlayerPrefs.GetFloat("totalact1",totalact1));
 		if(PlayerPrefs.GetInt("firsttrain")==1)
 		{
 			PlayerPrefs.SetInt("train",1);
