@@ -68,10 +68,10 @@ void OnMouseDown()
  if(Input.GetMouseButtonDown(0))	
          {
 			
-                     Ray BigRay = Camera.main.ScreenPointToRay(Input.mousePosition);
+                     Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
                      RaycastHit hit;
 					
-                if(Physics.Raycast(BigRay, out hit,100))
+                if(Physics.Raycast(ray, out hit,100))
                 {
 				
 					if (hit.collider.gameObject.tag=="Finish" &&hit.collider.gameObject.name=="Ta2")

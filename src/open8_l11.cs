@@ -70,12 +70,12 @@ public class open8_l11 : MonoBehaviour {
 			if(Input.GetMouseButtonDown(0))
 			{
 				
-				Ray ray01 = Camera.main.ScreenPointToRay(Input.mousePosition);
+				Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 				
 				
 				RaycastHit hit;
 				
-				if (Physics.Raycast (ray01,out hit,100))
+				if (Physics.Raycast (ray,out hit,100))
 				{
 					
 					if(hit.collider.gameObject.tag == "Finish")

@@ -44,11 +44,11 @@ public class open4_1_l9: MonoBehaviour {
 	void Update () {
 		if (selected == true){
 			if(Input.GetMouseButtonDown(0)){//0 - левая кнопка мыши
-				Ray raytoche = Camera.main.ScreenPointToRay(Input.mousePosition);
-				RaycastHit ray;
-				if (Physics.Raycast(raytoche, out ray, 100.0f)){
-					if (ray.collider.gameObject.tag == "Finish"){
-						if (ray.collider.gameObject.name == "Ta4"){
+				Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+				RaycastHit hit;
+				if (Physics.Raycast(ray, out hit, 100.0f)){
+					if (hit.collider.gameObject.tag == "Finish"){
+						if (hit.collider.gameObject.name == "Ta4"){
 							collider.enabled = true;
 							Instantiate(groundhit3, transform.position, Quaternion.identity);
 							Instantiate(groundhit3, Pare.position, Quaternion.identity);
@@ -60,17 +60,17 @@ public class open4_1_l9: MonoBehaviour {
 							Destroy(light, 2);
 							audio.PlayOneShot(getPare, 2.1f);
 							rigidbody.useGravity = true;
-							ray.collider.rigidbody.useGravity = true;
+							hit.collider.rigidbody.useGravity = true;
 
 							Destroy(t4.GetComponent("open4_l9"));
 							Destroy(GetComponent("open4_1_l9"));
 							zaglushka = true;
 						}
-						else if (ray.collider.gameObject.name == "Ta4_1"){
+						else if (hit.collider.gameObject.name == "Ta4_1"){
 							selected =true;
 							
 						}
-						else if (zaglushka != true && ray.collider.gameObject.name != "Ta4_1"){  
+						else if (zaglushka != true && hit.collider.gameObject.name != "Ta4_1"){  
 							selected =false;
 							light.enabled = false;	
 							animation.Play("Card_close");
