@@ -7,9 +7,9 @@ public class Settings10 : MonoBehaviour
 	
 	public AudioClip pause;
 	public AudioClip go;
-	private GrayscaleEffect blur;
-	private bool goodToggle;
-	private bool perfectToggle;
+	private GrayscaleEffect grayscale;
+	private bool weakToggle;
+	private bool mediumToggle;
 	private bool fantasticToggle;
 	private bool soundToggle;
 	private bool restart;
@@ -24,7 +24,7 @@ public class Settings10 : MonoBehaviour
 	{
 		windowoff=false;
 		load.SetActive(false);
-		    blur = GetComponent<GrayscaleEffect>();
+		    grayscale = GetComponent<GrayscaleEffect>();
 		    rot = GetComponent<Rot>();
 		window=1;
 		audio.loop = true;
@@ -98,7 +98,7 @@ public class Settings10 : MonoBehaviour
 				audio.clip = pause;
 				audio.Play();	
 				audio.PlayOneShot(select, 0.7F);
-			        blur.enabled = true;
+			        grayscale.enabled = true;
 			        rot.enabled = false;
 			        Time.timeScale = 0f;
 					PauseMesh.SetActive(true);
@@ -113,7 +113,7 @@ public class Settings10 : MonoBehaviour
 				audio.clip = pause;
 				audio.Play();	
 				audio.PlayOneShot(select, 0.7F);
-			        blur.enabled = true;
+			        grayscale.enabled = true;
 			        rot.enabled = false;
 			        Time.timeScale = 0f;
 					PauseMesh.SetActive(true);
@@ -128,7 +128,7 @@ public class Settings10 : MonoBehaviour
 				audio.clip = pause;
 				audio.Play();	
 				audio.PlayOneShot(select, 0.7F);
-			        blur.enabled = true;
+			        grayscale.enabled = true;
 			        rot.enabled = false;
 			        Time.timeScale = 0f;
 				PauseMesh.SetActive(true);
@@ -147,7 +147,7 @@ public class Settings10 : MonoBehaviour
 				audio.clip = pause;
 				audio.Play();	
 				audio.PlayOneShot(select, 0.7F);
-			        blur.enabled = true;
+			        grayscale.enabled = true;
 			        rot.enabled = false;
 			        Time.timeScale = 0f;
 					PauseMesh.SetActive(true);
@@ -167,7 +167,7 @@ public class Settings10 : MonoBehaviour
 				audio.clip = pause;
 				audio.Play();	
 				audio.PlayOneShot(select, 0.7F);
-			        blur.enabled = true;
+			        grayscale.enabled = true;
 			        rot.enabled = false;
 			        Time.timeScale = 0f;
 					PauseMesh.SetActive(true);
@@ -187,7 +187,7 @@ public class Settings10 : MonoBehaviour
 				audio.clip = pause;
 				audio.Play();	
 				audio.PlayOneShot(select, 0.7F);
-			        blur.enabled = true;
+			        grayscale.enabled = true;
 			        rot.enabled = false;
 			        Time.timeScale = 0f;
 					PauseMesh.SetActive(true);
@@ -210,7 +210,7 @@ public class Settings10 : MonoBehaviour
 				audio.PlayOneShot(select, 0.7F);
 		        Time.timeScale = 1f;
 		        rot.enabled = !rot.enabled; 
-			    blur.enabled = !blur.enabled; 
+			    grayscale.enabled = !grayscale.enabled; 
 			    window=1;
 			    PauseMesh.SetActive(false);
 		    }
@@ -225,7 +225,7 @@ public class Settings10 : MonoBehaviour
 				audio.PlayOneShot(select, 0.7F);
 		        Time.timeScale = 1f;
 		        rot.enabled = !rot.enabled; 
-			    blur.enabled = !blur.enabled; 
+			    grayscale.enabled = !grayscale.enabled; 
 			    window=1;
 			    PauseMesh.SetActive(false);
 		    }
@@ -240,7 +240,7 @@ public class Settings10 : MonoBehaviour
 				audio.PlayOneShot(select, 0.7F);
 		        Time.timeScale = 1f;
 		        rot.enabled = !rot.enabled; 
-			    blur.enabled = !blur.enabled; 
+			    grayscale.enabled = !grayscale.enabled; 
 			    window=1;
 			    PauseMesh.SetActive(false);
 		    }
@@ -266,37 +266,37 @@ public class Settings10 : MonoBehaviour
 		    }
 	        
 	        if(PlayerPrefs.GetInt("ru") == 1)
-		    if(goodToggle = GUI.Toggle(new Rect(Screen.width/2-150,Screen.height/2-90, 308, 31), goodToggle, "Плохое", "Butt6"))
+		    if(weakToggle = GUI.Toggle(new Rect(Screen.width/2-150,Screen.height/2-90, 308, 31), weakToggle, "Плохое", "Butt6"))
 		    {
 		        fantasticToggle = false;
-			    perfectToggle = false;
+			    mediumToggle = false;
 			    
 		        QualitySettings.SetQualityLevel(1);
 		    }
 		    
 		    if(PlayerPrefs.GetInt("en") == 1)
-		    if(goodToggle = GUI.Toggle(new Rect(Screen.width/2-150,Screen.height/2-90, 308, 31), goodToggle, "Weak", "Butt6"))
+		    if(weakToggle = GUI.Toggle(new Rect(Screen.width/2-150,Screen.height/2-90, 308, 31), weakToggle, "Weak", "Butt6"))
 		    {
 		        fantasticToggle = false;
-			    perfectToggle = false;
+			    mediumToggle = false;
 			    
 		        QualitySettings.SetQualityLevel(1);
 		    }
 		    
 		    if(PlayerPrefs.GetInt("de") == 1)
-		    if(goodToggle = GUI.Toggle(new Rect(Screen.width/2-150,Screen.height/2-90, 308, 31), goodToggle, "Gering", "Butt6"))
+		    if(weakToggle = GUI.Toggle(new Rect(Screen.width/2-150,Screen.height/2-90, 308, 31), weakToggle, "Gering", "Butt6"))
 		    {
 		        fantasticToggle = false;
-			    perfectToggle = false;
+			    mediumToggle = false;
 			    
 		        QualitySettings.SetQualityLevel(1);
 		    }
 		    
 	        
 	        if(PlayerPrefs.GetInt("ru") == 1)
-		    if(perfectToggle = GUI.Toggle(new Rect(Screen.width/2-150,Screen.height/2-59, 308, 27), perfectToggle, "Среднее", "Butt7"))
+		    if(mediumToggle = GUI.Toggle(new Rect(Screen.width/2-150,Screen.height/2-59, 308, 27), mediumToggle, "Среднее", "Butt7"))
 		    {
-		        goodToggle = false;
+		        weakToggle = false;
 			    fantasticToggle = false;
 			    
 		        QualitySettings.SetQualityLevel(3);
@@ -305,9 +305,9 @@ public class Settings10 : MonoBehaviour
 		    
 		    
 		    if(PlayerPrefs.GetInt("en") == 1)
-		    if(perfectToggle = GUI.Toggle(new Rect(Screen.width/2-150,Screen.height/2-59, 308, 27), perfectToggle, "Medium", "Butt7"))
+		    if(mediumToggle = GUI.Toggle(new Rect(Screen.width/2-150,Screen.height/2-59, 308, 27), mediumToggle, "Medium", "Butt7"))
 		    {
-		        goodToggle = false;
+		        weakToggle = false;
 			    fantasticToggle = false;
 			    
 		        QualitySettings.SetQualityLevel(3);
@@ -315,9 +315,9 @@ public class Settings10 : MonoBehaviour
 		    
 		    
 		    if(PlayerPrefs.GetInt("de") == 1)
-		    if(perfectToggle = GUI.Toggle(new Rect(Screen.width/2-150,Screen.height/2-59, 308, 27), perfectToggle, "Medium", "Butt7"))
+		    if(mediumToggle = GUI.Toggle(new Rect(Screen.width/2-150,Screen.height/2-59, 308, 27), mediumToggle, "Medium", "Butt7"))
 		    {
-		        goodToggle = false;
+		        weakToggle = false;
 			    fantasticToggle = false;
 			    
 		        QualitySettings.SetQualityLevel(3);
@@ -329,8 +329,8 @@ public class Settings10 : MonoBehaviour
 	        if(PlayerPrefs.GetInt("ru") == 1)
 		    if(fantasticToggle = GUI.Toggle(new Rect(Screen.width/2-150,Screen.height/2-32, 308, 44), fantasticToggle, "Хорошее", "Butt8"))
 		    {
-		        goodToggle = false;
-			    perfectToggle = false;
+		        weakToggle = false;
+			    mediumToggle = false;
 			    
 		        QualitySettings.SetQualityLevel(5);
 		    }
@@ -339,8 +339,8 @@ public class Settings10 : MonoBehaviour
 		    if(PlayerPrefs.GetInt("en") == 1)
 		    if(fantasticToggle = GUI.Toggle(new Rect(Screen.width/2-150,Screen.height/2-32, 308, 44), fantasticToggle, "Fantastic", "Butt8"))
 		    {
-		        goodToggle = false;
-			    perfectToggle = false;
+		        weakToggle = false;
+			    mediumToggle = false;
 			    
 		        QualitySettings.SetQualityLevel(5);
 		    }
@@ -349,8 +349,8 @@ public class Settings10 : MonoBehaviour
 		     if(PlayerPrefs.GetInt("de") == 1)
 		    if(fantasticToggle = GUI.Toggle(new Rect(Screen.width/2-150,Screen.height/2-32, 308, 44), fantasticToggle, "Fantastisch", "Butt8"))
 		    {
-		        goodToggle = false;
-			    perfectToggle = false;
+		        weakToggle = false;
+			    mediumToggle = false;
 			    
 		        QualitySettings.SetQualityLevel(5);
 		    }
@@ -420,7 +420,7 @@ public class Settings10 : MonoBehaviour
 				audio.PlayOneShot(select, 0.7F);
 		        Time.timeScale = 1f;
 		        rot.enabled = !rot.enabled; 
-			    blur.enabled = !blur.enabled; 
+			    grayscale.enabled = !grayscale.enabled; 
 			    window=1;
 			    PauseMesh.SetActive(false);
 		    }
@@ -435,7 +435,7 @@ public class Settings10 : MonoBehaviour
 				audio.PlayOneShot(select, 0.7F);
 		        Time.timeScale = 1f;
 		        rot.enabled = !rot.enabled; 
-			    blur.enabled = !blur.enabled; 
+			    grayscale.enabled = !grayscale.enabled; 
 			    window=1;
 			    PauseMesh.SetActive(false);
 		    }
@@ -451,7 +451,7 @@ public class Settings10 : MonoBehaviour
 				audio.PlayOneShot(select, 0.7F);
 		        Time.timeScale = 1f;
 		        rot.enabled = !rot.enabled; 
-			    blur.enabled = !blur.enabled; 
+			    grayscale.enabled = !grayscale.enabled; 
 			    window=1;
 			    PauseMesh.SetActive(false);
 		    }

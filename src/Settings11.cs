@@ -5,9 +5,9 @@ public class Settings11 : MonoBehaviour {
 	public GUISkin settings;
 	public AudioClip pause;
 	public AudioClip go;
-	GrayscaleEffect blur;
-	bool goodToggle;
-	bool perfectToggle;
+	GrayscaleEffect grayscale;
+	bool weakToggle;
+	bool mediumToggle;
 	bool fantasticToggle;
 	bool soundToggle;
 	bool restart;
@@ -20,7 +20,7 @@ public class Settings11 : MonoBehaviour {
 	void Start () {
 		windowoff = false;
 		load.SetActive(false);
-		blur = GetComponent<GrayscaleEffect>();
+		grayscale = GetComponent<GrayscaleEffect>();
 		rot = GetComponent<Rot>();
 		window = 1;
 		audio.loop = true;
@@ -89,7 +89,7 @@ public class Settings11 : MonoBehaviour {
 					audio.clip = pause;
 					audio.Play();
 					audio.PlayOneShot(select, 0.7F);
-					blur.enabled = true;
+					grayscale.enabled = true;
 					rot.enabled = false;
 					Time.timeScale = 0f;
 					PauseMesh.SetActive(true);
@@ -102,7 +102,7 @@ public class Settings11 : MonoBehaviour {
 					audio.clip = pause;
 					audio.Play();
 					audio.PlayOneShot(select, 0.7F);
-					blur.enabled = true;
+					grayscale.enabled = true;
 					rot.enabled = false;
 					Time.timeScale = 0f;
 					PauseMesh.SetActive(true);
@@ -115,7 +115,7 @@ public class Settings11 : MonoBehaviour {
 					audio.clip = pause;
 					audio.Play();
 					audio.PlayOneShot(select, 0.7F);
-					blur.enabled = true;
+					grayscale.enabled = true;
 					rot.enabled = false;
 					Time.timeScale = 0f;
 					PauseMesh.SetActive(true);
@@ -130,7 +130,7 @@ public class Settings11 : MonoBehaviour {
 						audio.clip = pause;
 						audio.Play();
 						audio.PlayOneShot(select, 0.7F);
-						blur.enabled = true;
+						grayscale.enabled = true;
 						rot.enabled = false;
 						Time.timeScale = 0f;
 						PauseMesh.SetActive(true);
@@ -147,7 +147,7 @@ public class Settings11 : MonoBehaviour {
 						audio.clip = pause;
 						audio.Play();
 						audio.PlayOneShot(select, 0.7F);
-						blur.enabled = true;
+						grayscale.enabled = true;
 						rot.enabled = false;
 						Time.timeScale = 0f;
 						PauseMesh.SetActive(true);
@@ -164,7 +164,7 @@ public class Settings11 : MonoBehaviour {
 						audio.clip = pause;
 						audio.Play();
 						audio.PlayOneShot(select, 0.7F);
-						blur.enabled = true;
+						grayscale.enabled = true;
 						rot.enabled = false;
 						Time.timeScale = 0f;
 						PauseMesh.SetActive(true);
@@ -183,7 +183,7 @@ public class Settings11 : MonoBehaviour {
 					audio.PlayOneShot(select, 0.7F);
 					Time.timeScale = 1f;
 					rot.enabled = !rot.enabled;
-					blur.enabled = !blur.enabled;
+					grayscale.enabled = !grayscale.enabled;
 					window = 1;
 					PauseMesh.SetActive(false);
 				}
@@ -196,7 +196,7 @@ public class Settings11 : MonoBehaviour {
 					audio.PlayOneShot(select, 0.7F);
 					Time.timeScale = 1f;
 					rot.enabled = !rot.enabled;
-					blur.enabled = !blur.enabled;
+					grayscale.enabled = !grayscale.enabled;
 					window = 1;
 					PauseMesh.SetActive(false);
 				}
@@ -209,7 +209,7 @@ public class Settings11 : MonoBehaviour {
 					audio.PlayOneShot(select, 0.7F);
 					Time.timeScale = 1f;
 					rot.enabled = !rot.enabled;
-					blur.enabled = !blur.enabled;
+					grayscale.enabled = !grayscale.enabled;
 					window = 1;
 					PauseMesh.SetActive(false);
 				}
@@ -227,65 +227,65 @@ public class Settings11 : MonoBehaviour {
 				}
 			}
 			if(PlayerPrefs.GetInt("ru") == 1){
-				if((goodToggle = GUI.Toggle(new Rect(Screen.width/2 - 150, Screen.height/2 - 90, 308,  31), goodToggle, "Плохое", "Butt6"))){
+				if((weakToggle = GUI.Toggle(new Rect(Screen.width/2 - 150, Screen.height/2 - 90, 308,  31), weakToggle, "Плохое", "Butt6"))){
 					fantasticToggle = false;
-					perfectToggle = false;
+					mediumToggle = false;
 					QualitySettings.SetQualityLevel(1);
 				}
 			}
 			if(PlayerPrefs.GetInt("en") == 1){
-				if((goodToggle = GUI.Toggle(new Rect(Screen.width/2 - 150, Screen.height/2 - 90, 308,  31), goodToggle, "Weak", "Butt6"))){
+				if((weakToggle = GUI.Toggle(new Rect(Screen.width/2 - 150, Screen.height/2 - 90, 308,  31), weakToggle, "Weak", "Butt6"))){
 					fantasticToggle = false;
-					perfectToggle = false;
+					mediumToggle = false;
 					QualitySettings.SetQualityLevel(1);
 				}
 			}
 			if(PlayerPrefs.GetInt("de") == 1){
-				if((goodToggle = GUI.Toggle(new Rect(Screen.width/2 - 150, Screen.height/2 - 90, 308,  31), goodToggle, "Gering", "Butt6"))){
+				if((weakToggle = GUI.Toggle(new Rect(Screen.width/2 - 150, Screen.height/2 - 90, 308,  31), weakToggle, "Gering", "Butt6"))){
 					fantasticToggle = false;
-					perfectToggle = false;
+					mediumToggle = false;
 					QualitySettings.SetQualityLevel(1);
 				}
 			}
 			if(PlayerPrefs.GetInt("ru") == 1){
-				if((perfectToggle = GUI.Toggle(new Rect(Screen.width/2 - 150, Screen.height/2 -59, 308,  27), perfectToggle, "Среднее", "Butt7"))){
-					goodToggle = false;
+				if((mediumToggle = GUI.Toggle(new Rect(Screen.width/2 - 150, Screen.height/2 -59, 308,  27), mediumToggle, "Среднее", "Butt7"))){
+					weakToggle = false;
 					fantasticToggle = false;
 					QualitySettings.SetQualityLevel(3);
 				}
 			}
 			if(PlayerPrefs.GetInt("en") == 1){
-				if((perfectToggle = GUI.Toggle(new Rect(Screen.width/2 - 150, Screen.height/2 -59, 308,  27), perfectToggle, "Medium", "Butt7"))){
-					goodToggle = false;
+				if((mediumToggle = GUI.Toggle(new Rect(Screen.width/2 - 150, Screen.height/2 -59, 308,  27), mediumToggle, "Medium", "Butt7"))){
+					weakToggle = false;
 					fantasticToggle = false;
 					QualitySettings.SetQualityLevel(3);
 				}
 			}
 			if(PlayerPrefs.GetInt("de") == 1){
-				if((perfectToggle = GUI.Toggle(new Rect(Screen.width/2 - 150, Screen.height/2 -59, 308,  27), perfectToggle, "Medium", "Butt7"))){
-					goodToggle = false;
+				if((mediumToggle = GUI.Toggle(new Rect(Screen.width/2 - 150, Screen.height/2 -59, 308,  27), mediumToggle, "Medium", "Butt7"))){
+					weakToggle = false;
 					fantasticToggle = false;
 					QualitySettings.SetQualityLevel(3);
 				}
 			}
 			if(PlayerPrefs.GetInt("ru") == 1){
 				if((fantasticToggle = GUI.Toggle(new Rect(Screen.width/2 - 150, Screen.height/2 -32, 308,  44), fantasticToggle, "Хорошее", "Butt8"))){
-					goodToggle = false;
-					perfectToggle = false;
+					weakToggle = false;
+					mediumToggle = false;
 					QualitySettings.SetQualityLevel(5);
 				}
 			}
 			if(PlayerPrefs.GetInt("en") == 1){
 				if((fantasticToggle = GUI.Toggle(new Rect(Screen.width/2 - 150, Screen.height/2 -32, 308,  44), fantasticToggle, "Fantastic", "Butt8"))){
-					goodToggle = false;
-					perfectToggle = false;
+					weakToggle = false;
+					mediumToggle = false;
 					QualitySettings.SetQualityLevel(5);
 				}
 			}
 			if(PlayerPrefs.GetInt("de") == 1){
 				if((fantasticToggle = GUI.Toggle(new Rect(Screen.width/2 - 150, Screen.height/2 -32, 308,  44), fantasticToggle, "Fantastisch", "Butt8"))){
-					goodToggle = false;
-					perfectToggle = false;
+					weakToggle = false;
+					mediumToggle = false;
 					QualitySettings.SetQualityLevel(5);
 				}
 			}
@@ -335,7 +335,7 @@ public class Settings11 : MonoBehaviour {
 					audio.PlayOneShot(select, 0.7F);
 					Time.timeScale = 1f;
 					rot.enabled = !rot.enabled;
-					blur.enabled = !blur.enabled;
+					grayscale.enabled = !grayscale.enabled;
 					window = 1;
 					PauseMesh.SetActive(false);
 				}
@@ -348,7 +348,7 @@ public class Settings11 : MonoBehaviour {
 					audio.PlayOneShot(select, 0.7F);
 					Time.timeScale = 1f;
 					rot.enabled = !rot.enabled;
-					blur.enabled = !blur.enabled;
+					grayscale.enabled = !grayscale.enabled;
 					window = 1;
 					PauseMesh.SetActive(false);
 				}
@@ -361,7 +361,7 @@ public class Settings11 : MonoBehaviour {
 					audio.PlayOneShot(select, 0.7F);
 					Time.timeScale = 1f;
 					rot.enabled = !rot.enabled;
-					blur.enabled = !blur.enabled;
+					grayscale.enabled = !grayscale.enabled;
 					window = 1;
 					PauseMesh.SetActive(false);
 				}

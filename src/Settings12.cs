@@ -7,9 +7,9 @@ public class Settings12 : MonoBehaviour {
 	public AudioClip pause;
 	public AudioClip go;
 	
-	private GrayscaleEffect blur;
-	private bool goodToggle;
-	private bool perfectToggle;
+	private GrayscaleEffect grayscale;
+	private bool weakToggle;
+	private bool mediumToggle;
 	private bool fantasticToggle;
 	private bool soundToggle;
 	private bool restart;
@@ -24,7 +24,7 @@ public class Settings12 : MonoBehaviour {
 	{
 		windowoff = false;
 		load.SetActive(false);
-        blur = GetComponent<GrayscaleEffect>();
+        grayscale = GetComponent<GrayscaleEffect>();
 		rot = GetComponent<Rot>();
 		window = 1;
 		audio.loop = true;
@@ -107,7 +107,7 @@ public class Settings12 : MonoBehaviour {
 				    audio.clip = pause;
 				    audio.Play();
 				    audio.PlayOneShot(select, 0.7F);
-			        blur.enabled = enabled;
+			        grayscale.enabled = enabled;
 				    rot.enabled = !enabled;
 			        Time.timeScale = 0;
 				    PauseMesh.SetActive(true);
@@ -123,7 +123,7 @@ public class Settings12 : MonoBehaviour {
 				    audio.clip = pause;
 				    audio.Play();
 				    audio.PlayOneShot(select, 0.7F);
-			        blur.enabled = enabled;
+			        grayscale.enabled = enabled;
 				    rot.enabled = !enabled;
 			        Time.timeScale = 0;
 				    PauseMesh.SetActive(true);
@@ -139,7 +139,7 @@ public class Settings12 : MonoBehaviour {
 				    audio.clip = pause;
 				    audio.Play();
 				    audio.PlayOneShot(select, 0.7F);
-			        blur.enabled = enabled;
+			        grayscale.enabled = enabled;
 				    rot.enabled = !enabled;
 			        Time.timeScale = 0;
 				    PauseMesh.SetActive(true);
@@ -158,7 +158,7 @@ public class Settings12 : MonoBehaviour {
 					    audio.clip = pause;
 					    audio.Play();
 					    audio.PlayOneShot(select, 0.7F);
-				        blur.enabled = enabled;
+				        grayscale.enabled = enabled;
 					    rot.enabled = !enabled;
 				        Time.timeScale = 0;
 					    PauseMesh.SetActive(true);
@@ -179,7 +179,7 @@ public class Settings12 : MonoBehaviour {
 					    audio.clip = pause;
 					    audio.Play();
 					    audio.PlayOneShot(select, 0.7F);
-				        blur.enabled = enabled;
+				        grayscale.enabled = enabled;
 					    rot.enabled = !enabled;
 				        Time.timeScale = 0;
 					    PauseMesh.SetActive(true);
@@ -200,7 +200,7 @@ public class Settings12 : MonoBehaviour {
 					    audio.clip = pause;
 					    audio.Play();
 					    audio.PlayOneShot(select, 0.7F);
-				        blur.enabled = enabled;
+				        grayscale.enabled = enabled;
 					    rot.enabled = !enabled;
 				        Time.timeScale = 0;
 					    PauseMesh.SetActive(true);
@@ -222,7 +222,7 @@ public class Settings12 : MonoBehaviour {
 				    audio.PlayOneShot(select, 0.7F);
 			        Time.timeScale = 1;
 				    rot.enabled = !rot.enabled;
-				    blur.enabled = !blur.enabled;
+				    grayscale.enabled = !grayscale.enabled;
 			        window = 1;
 			        PauseMesh.SetActive(false);
 			    }
@@ -238,7 +238,7 @@ public class Settings12 : MonoBehaviour {
 				    audio.PlayOneShot(select, 0.7F);
 			        Time.timeScale = 1;
 				    rot.enabled = !rot.enabled;
-				    blur.enabled = !blur.enabled;
+				    grayscale.enabled = !grayscale.enabled;
 			        window = 1;
 			        PauseMesh.SetActive(false);
 			    }
@@ -254,7 +254,7 @@ public class Settings12 : MonoBehaviour {
 				    audio.PlayOneShot(select, 0.7F);
 			        Time.timeScale = 1;
 				    rot.enabled = !rot.enabled;
-				    blur.enabled = !blur.enabled;
+				    grayscale.enabled = !grayscale.enabled;
 			        window = 1;
 			        PauseMesh.SetActive(false);
 			    }
@@ -283,39 +283,39 @@ public class Settings12 : MonoBehaviour {
 				
 			if(PlayerPrefs.GetInt("ru") == 1)
 		    {
-			    if (goodToggle = GUI.Toggle (new Rect (Screen.width / 2 - 150, Screen.height / 2 - 90, 308, 31), goodToggle, "Плохое", "Butt6")) 
+			    if (weakToggle = GUI.Toggle (new Rect (Screen.width / 2 - 150, Screen.height / 2 - 90, 308, 31), weakToggle, "Плохое", "Butt6")) 
 			    {
 				    fantasticToggle = false;
-			        perfectToggle = false;
+			        mediumToggle = false;
 				    QualitySettings.SetQualityLevel(1);
 			    }
 			}
 				
 			if(PlayerPrefs.GetInt("en") == 1)
 		    {
-			    if (goodToggle = GUI.Toggle (new Rect (Screen.width / 2 - 150, Screen.height / 2 - 90, 308, 31), goodToggle, "Weak", "Butt6")) 
+			    if (weakToggle = GUI.Toggle (new Rect (Screen.width / 2 - 150, Screen.height / 2 - 90, 308, 31), weakToggle, "Weak", "Butt6")) 
 			    {
 				    fantasticToggle = false;
-				    perfectToggle = false;
+				    mediumToggle = false;
 				    QualitySettings.SetQualityLevel(1);
 		    	}
 			}
 				
 			if(PlayerPrefs.GetInt("de") == 1)
 		    {
-		    	if (goodToggle = GUI.Toggle (new Rect (Screen.width / 2 - 150, Screen.height / 2 - 90, 308, 31), goodToggle, "Gering", "Butt6")) 
+		    	if (weakToggle = GUI.Toggle (new Rect (Screen.width / 2 - 150, Screen.height / 2 - 90, 308, 31), weakToggle, "Gering", "Butt6")) 
 			    {
 				    fantasticToggle = false;
-			        perfectToggle = false;
+			        mediumToggle = false;
 				    QualitySettings.SetQualityLevel(1);
 			    }
 			}
 				
 			if (PlayerPrefs.GetInt("ru") == 1)
 		    {
-			    if (perfectToggle = GUI.Toggle (new Rect (Screen.width / 2 - 150, Screen.height / 2 - 59, 308, 27), perfectToggle, "Среднее", "Butt7")) 
+			    if (mediumToggle = GUI.Toggle (new Rect (Screen.width / 2 - 150, Screen.height / 2 - 59, 308, 27), mediumToggle, "Среднее", "Butt7")) 
 			    {
-				    goodToggle = false;
+				    weakToggle = false;
 				    fantasticToggle = false;
 				    QualitySettings.SetQualityLevel(3);
 			    }
@@ -323,9 +323,9 @@ public class Settings12 : MonoBehaviour {
 				
 			if(PlayerPrefs.GetInt("en") == 1)
 		    {
-			    if (perfectToggle = GUI.Toggle (new Rect (Screen.width / 2 - 150, Screen.height / 2 - 59, 308, 27), perfectToggle, "Medium", "Butt7")) 
+			    if (mediumToggle = GUI.Toggle (new Rect (Screen.width / 2 - 150, Screen.height / 2 - 59, 308, 27), mediumToggle, "Medium", "Butt7")) 
 			    {
-				    goodToggle = false;
+				    weakToggle = false;
 				    fantasticToggle = false;
 				    QualitySettings.SetQualityLevel(3);
 				}
@@ -333,9 +333,9 @@ public class Settings12 : MonoBehaviour {
 				
 			if(PlayerPrefs.GetInt("de") == 1)
 		    {
-			    if (perfectToggle = GUI.Toggle (new Rect (Screen.width / 2 - 150, Screen.height / 2 - 59, 308, 27), perfectToggle, "Medium", "Butt7")) 
+			    if (mediumToggle = GUI.Toggle (new Rect (Screen.width / 2 - 150, Screen.height / 2 - 59, 308, 27), mediumToggle, "Medium", "Butt7")) 
 			    {
-				    goodToggle = false;
+				    weakToggle = false;
 				    fantasticToggle = false;
 				    QualitySettings.SetQualityLevel(3);
 			    }
@@ -345,8 +345,8 @@ public class Settings12 : MonoBehaviour {
 		    {
 			    if (fantasticToggle = GUI.Toggle (new Rect (Screen.width / 2 - 150, Screen.height / 2 - 32, 308, 44), fantasticToggle, "Хорошее", "Butt8")) 
 			    {
-				    goodToggle = false;
-				    perfectToggle = false;
+				    weakToggle = false;
+				    mediumToggle = false;
 				    QualitySettings.SetQualityLevel(5);
 					}
 		    }
@@ -355,8 +355,8 @@ public class Settings12 : MonoBehaviour {
 		    {
 			    if (fantasticToggle = GUI.Toggle (new Rect (Screen.width / 2 - 150, Screen.height / 2 - 32, 308, 44), fantasticToggle, "Fantastic", "Butt8")) 
 			    {
-				    goodToggle = false;
-				    perfectToggle = false;
+				    weakToggle = false;
+				    mediumToggle = false;
 				    QualitySettings.SetQualityLevel(5);
 					}
 		    }
@@ -365,8 +365,8 @@ public class Settings12 : MonoBehaviour {
 		    {
 			    if (fantasticToggle = GUI.Toggle (new Rect (Screen.width / 2 - 150, Screen.height / 2 - 32, 308, 44), fantasticToggle, "Fantastisch", "Butt8")) 
 			    {
-				    goodToggle = false;
-				    perfectToggle = false;
+				    weakToggle = false;
+				    mediumToggle = false;
 				    QualitySettings.SetQualityLevel(5);
 				}
 			}
@@ -435,7 +435,7 @@ public class Settings12 : MonoBehaviour {
 				    audio.PlayOneShot(select, 0.7F);
 			        Time.timeScale = 1;
 				    rot.enabled = !rot.enabled;
-				    blur.enabled = !blur.enabled;
+				    grayscale.enabled = !grayscale.enabled;
 			        window = 1;
 			        PauseMesh.SetActive(false);
 			    }
@@ -451,7 +451,7 @@ public class Settings12 : MonoBehaviour {
 				    audio.PlayOneShot(select, 0.7F);
 			        Time.timeScale = 1;
 				    rot.enabled = !rot.enabled;
-				    blur.enabled = !blur.enabled;
+				    grayscale.enabled = !grayscale.enabled;
 			        window = 1;
 			        PauseMesh.SetActive(false);
 			    }
@@ -467,7 +467,7 @@ public class Settings12 : MonoBehaviour {
 				    audio.PlayOneShot(select, 0.7F);
 			        Time.timeScale = 1;
 				    rot.enabled = !rot.enabled;
-				    blur.enabled = !blur.enabled;
+				    grayscale.enabled = !grayscale.enabled;
 			        window = 1;
 			        PauseMesh.SetActive(false);
 			    }

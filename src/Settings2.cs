@@ -8,10 +8,10 @@ public class Settings2 : MonoBehaviour {
 	public AudioClip pause;
 	public AudioClip go;
 	
-	GrayscaleEffect blur;
+	GrayscaleEffect grayscale;
 	
-	bool goodToggle = false;
-	bool perfectToggle = false;
+	bool weakToggle = false;
+	bool mediumToggle = false;
 	bool fantasticToggle = false;
 	bool soundToggle = false;
 	
@@ -36,7 +36,7 @@ public class Settings2 : MonoBehaviour {
 		
 		load.SetActive(false);
 		
-		blur = GetComponent<GrayscaleEffect>();
+		grayscale = GetComponent<GrayscaleEffect>();
 		rot = GetComponent<Rot>();
 		
 		window = 1;
@@ -338,9 +338,9 @@ public class Settings2 : MonoBehaviour {
 			
 			if (PlayerPrefs.GetInt("ru") == 1)
 			{
-				if(goodToggle = GUI.Toggle(new Rect((Screen.width / 2) - 150, (Screen.height / 2) - 90, 308, 31), goodToggle, "Плохое", "Butt6"))
+				if(weakToggle = GUI.Toggle(new Rect((Screen.width / 2) - 150, (Screen.height / 2) - 90, 308, 31), weakToggle, "Плохое", "Butt6"))
 				{
-					perfectToggle = false;
+					mediumToggle = false;
 					fantasticToggle = false;
 					
 					QualitySettings.SetQualityLevel(1, true);
@@ -350,9 +350,9 @@ public class Settings2 : MonoBehaviour {
 			
 			if (PlayerPrefs.GetInt("en") == 1)
 			{
-				if(goodToggle = GUI.Toggle(new Rect((Screen.width / 2) - 150, (Screen.height / 2) - 90, 308, 31), goodToggle, "Weak", "Butt6"))
+				if(weakToggle = GUI.Toggle(new Rect((Screen.width / 2) - 150, (Screen.height / 2) - 90, 308, 31), weakToggle, "Weak", "Butt6"))
 				{
-					perfectToggle = false;
+					mediumToggle = false;
 					fantasticToggle = false;
 					
 					QualitySettings.SetQualityLevel(1, true);
@@ -361,9 +361,9 @@ public class Settings2 : MonoBehaviour {
 			
 			if (PlayerPrefs.GetInt("de") == 1)
 			{
-				if(goodToggle = GUI.Toggle(new Rect((Screen.width / 2) - 150, (Screen.height / 2) - 90, 308, 31), goodToggle, "Gering", "Butt6"))
+				if(weakToggle = GUI.Toggle(new Rect((Screen.width / 2) - 150, (Screen.height / 2) - 90, 308, 31), weakToggle, "Gering", "Butt6"))
 				{
-					perfectToggle = false;
+					mediumToggle = false;
 					fantasticToggle = false;
 					
 					QualitySettings.SetQualityLevel(1, true);
@@ -372,9 +372,9 @@ public class Settings2 : MonoBehaviour {
 			
 			if (PlayerPrefs.GetInt("ru") == 1)
 			{
-				if(perfectToggle = GUI.Toggle(new Rect((Screen.width / 2) - 150, (Screen.height / 2) - 59, 308, 27), perfectToggle, "Среднее", "Butt7"))
+				if(mediumToggle = GUI.Toggle(new Rect((Screen.width / 2) - 150, (Screen.height / 2) - 59, 308, 27), mediumToggle, "Среднее", "Butt7"))
 				{
-					goodToggle = false;
+					weakToggle = false;
 					fantasticToggle = false;
 					
 					QualitySettings.SetQualityLevel(3, true);
@@ -383,9 +383,9 @@ public class Settings2 : MonoBehaviour {
 			
 			if (PlayerPrefs.GetInt("en") == 1)
 			{
-				if(perfectToggle = GUI.Toggle(new Rect((Screen.width / 2) - 150, (Screen.height / 2) - 59, 308, 27), perfectToggle, "Medium", "Butt7"))
+				if(mediumToggle = GUI.Toggle(new Rect((Screen.width / 2) - 150, (Screen.height / 2) - 59, 308, 27), mediumToggle, "Medium", "Butt7"))
 				{
-					goodToggle = false;
+					weakToggle = false;
 					fantasticToggle = false;
 					
 					QualitySettings.SetQualityLevel(3, true);
@@ -394,9 +394,9 @@ public class Settings2 : MonoBehaviour {
 			
 			if (PlayerPrefs.GetInt("de") == 1)
 			{
-				if(perfectToggle = GUI.Toggle(new Rect((Screen.width / 2) - 150, (Screen.height / 2) - 59, 308, 27), perfectToggle, "Medium", "Butt7"))
+				if(mediumToggle = GUI.Toggle(new Rect((Screen.width / 2) - 150, (Screen.height / 2) - 59, 308, 27), mediumToggle, "Medium", "Butt7"))
 				{
-					goodToggle = false;
+					weakToggle = false;
 					fantasticToggle = false;
 					
 					QualitySettings.SetQualityLevel(3, true);
@@ -407,8 +407,8 @@ public class Settings2 : MonoBehaviour {
 			{
 				if(fantasticToggle = GUI.Toggle(new Rect((Screen.width / 2) - 150, (Screen.height / 2) - 32, 308, 44), fantasticToggle, "Хорошее", "Butt8"))
 				{
-					goodToggle = false;
-					perfectToggle = false;
+					weakToggle = false;
+					mediumToggle = false;
 					
 					QualitySettings.SetQualityLevel(5, true);
 				}
@@ -418,8 +418,8 @@ public class Settings2 : MonoBehaviour {
 			{
 				if(fantasticToggle = GUI.Toggle(new Rect((Screen.width / 2) - 150, (Screen.height / 2) - 32, 308, 44), fantasticToggle, "Fantastic", "Butt8"))
 				{
-					goodToggle = false;
-					perfectToggle = false;
+					weakToggle = false;
+					mediumToggle = false;
 					
 					QualitySettings.SetQualityLevel(5, true);
 				}
@@ -429,8 +429,8 @@ public class Settings2 : MonoBehaviour {
 			{
 				if(fantasticToggle = GUI.Toggle(new Rect((Screen.width / 2) - 150, (Screen.height / 2) - 32, 308, 44), fantasticToggle, "Fantastisch", "Butt8"))
 				{
-					goodToggle = false;
-					perfectToggle = false;
+					weakToggle = false;
+					mediumToggle = false;
 					
 					QualitySettings.SetQualityLevel(5, true);
 				}

@@ -5,9 +5,9 @@ public class Settings3 : MonoBehaviour {
 public GUISkin settings;
 public AudioClip pause;
 public AudioClip go;
-GrayscaleEffect blur;
-	bool goodToggle;
-	bool perfectToggle;
+GrayscaleEffect grayscale;
+	bool weakToggle;
+	bool mediumToggle;
 	bool fantasticToggle;
 	bool soundToggle;
 	bool restart;
@@ -25,7 +25,7 @@ public int window;
 	windowoff = false;
 
 		load.SetActive (false);
-		blur = GetComponent<GrayscaleEffect>();
+		grayscale = GetComponent<GrayscaleEffect>();
 	rot = GetComponent<Rot>();
 		window = 1;
 			
@@ -80,7 +80,7 @@ public int window;
 					audio.clip = pause;
 					audio.Play ();
 					audio.PlayOneShot(select, 0.7f);
-					blur.enabled = true;
+					grayscale.enabled = true;
 					rot.enabled = false;
 					Time.timeScale = 0;
 					PauseMesh.SetActive (true);
@@ -98,7 +98,7 @@ public int window;
 					audio.clip = pause;
 					audio.Play ();
 					audio.PlayOneShot(select, 0.7f);
-					blur.enabled = true;
+					grayscale.enabled = true;
 					rot.enabled = false;
 					Time.timeScale = 0;
 					PauseMesh.SetActive (true);
@@ -136,7 +136,7 @@ public int window;
 					audio.clip = pause;
 					audio.Play ();
 					audio.PlayOneShot(select, 0.7f);
-					blur.enabled = true;
+					grayscale.enabled = true;
 					rot.enabled = false;
 					Time.timeScale = 0;
 					PauseMesh.SetActive (true);
@@ -154,7 +154,7 @@ public int window;
 					audio.clip = pause;
 					audio.Play ();
 					audio.PlayOneShot(select, 0.7f);
-					blur.enabled = true;
+					grayscale.enabled = true;
 					rot.enabled = false;
 					Time.timeScale = 0;
 					PauseMesh.SetActive (true);
@@ -192,7 +192,7 @@ public int window;
 					audio.clip = pause;
 					audio.Play ();
 					audio.PlayOneShot(select, 0.7f);
-					blur.enabled = true;
+					grayscale.enabled = true;
 					rot.enabled = false;
 					Time.timeScale = 0;
 					PauseMesh.SetActive (true);
@@ -210,7 +210,7 @@ public int window;
 					audio.clip = pause;
 					audio.Play ();
 					audio.PlayOneShot(select, 0.7f);
-					blur.enabled = true;
+					grayscale.enabled = true;
 					rot.enabled = false;
 					Time.timeScale = 0;
 					PauseMesh.SetActive (true);
@@ -232,7 +232,7 @@ public int window;
 					audio.PlayOneShot(select, 0.7f);
 										Time.timeScale = 1;
 										rot.enabled = !rot.enabled;
-										blur.enabled = !blur.enabled;
+										grayscale.enabled = !grayscale.enabled;
 										window = 1;
 					PauseMesh.SetActive (false);
 								}
@@ -249,7 +249,7 @@ public int window;
 					audio.PlayOneShot(select, 0.7f);
 					Time.timeScale = 1;
 					rot.enabled = !rot.enabled;
-					blur.enabled = !blur.enabled;
+					grayscale.enabled = !grayscale.enabled;
 					window = 1;
 					PauseMesh.SetActive (false);
 				}
@@ -267,7 +267,7 @@ public int window;
 					audio.PlayOneShot(select, 0.7f);
 					Time.timeScale = 1;
 					rot.enabled = !rot.enabled;
-					blur.enabled = !blur.enabled;
+					grayscale.enabled = !grayscale.enabled;
 					window = 1;
 					PauseMesh.SetActive (false);
 				}
@@ -277,9 +277,9 @@ public int window;
 			}
 						if (PlayerPrefs.GetInt ("ru") == 1) {
 				
-								if (goodToggle = GUI.Toggle (new Rect (Screen.width / 2 - 150, Screen.height / 2 - 90, 308, 31), goodToggle, "Плохое", "Butt6")) {
+								if (weakToggle = GUI.Toggle (new Rect (Screen.width / 2 - 150, Screen.height / 2 - 90, 308, 31), weakToggle, "Плохое", "Butt6")) {
 										fantasticToggle = false;
-										perfectToggle = false;
+										mediumToggle = false;
 					
 										QualitySettings.SetQualityLevel (1);
 
@@ -291,9 +291,9 @@ public int window;
 
 			if (PlayerPrefs.GetInt ("en") == 1) {
 				
-				if (goodToggle = GUI.Toggle (new Rect (Screen.width / 2 - 150, Screen.height / 2 - 90, 308, 31), goodToggle, "Weak", "Butt6")) {
+				if (weakToggle = GUI.Toggle (new Rect (Screen.width / 2 - 150, Screen.height / 2 - 90, 308, 31), weakToggle, "Weak", "Butt6")) {
 					fantasticToggle = false;
-					perfectToggle = false;
+					mediumToggle = false;
 					
 					QualitySettings.SetQualityLevel (1);
 					
@@ -305,9 +305,9 @@ public int window;
 
 						if (PlayerPrefs.GetInt ("de") == 1) {
 				
-								if (goodToggle = GUI.Toggle (new Rect (Screen.width / 2 - 150, Screen.height / 2 - 90, 308, 31), goodToggle, "Gering", "Butt6")) {
+								if (weakToggle = GUI.Toggle (new Rect (Screen.width / 2 - 150, Screen.height / 2 - 90, 308, 31), weakToggle, "Gering", "Butt6")) {
 										fantasticToggle = false;
-										perfectToggle = false;
+										mediumToggle = false;
 					
 										QualitySettings.SetQualityLevel (1);
 					
@@ -319,8 +319,8 @@ public int window;
 			
 						if (PlayerPrefs.GetInt ("ru") == 1) {
 				
-								if (perfectToggle = GUI.Toggle (new Rect (Screen.width / 2 - 150, Screen.height / 2 - 59, 308, 27), perfectToggle, "Среднее", "Butt7")) {
-										goodToggle = false;
+								if (mediumToggle = GUI.Toggle (new Rect (Screen.width / 2 - 150, Screen.height / 2 - 59, 308, 27), mediumToggle, "Среднее", "Butt7")) {
+										weakToggle = false;
 										fantasticToggle = false;
 					
 										QualitySettings.SetQualityLevel (3);
@@ -334,8 +334,8 @@ public int window;
 
 			if (PlayerPrefs.GetInt ("en") == 1) {
 				
-				if (perfectToggle = GUI.Toggle (new Rect (Screen.width / 2 - 150, Screen.height / 2 - 59, 308, 27), perfectToggle, "Medium", "Butt7")) {
-					goodToggle = false;
+				if (mediumToggle = GUI.Toggle (new Rect (Screen.width / 2 - 150, Screen.height / 2 - 59, 308, 27), mediumToggle, "Medium", "Butt7")) {
+					weakToggle = false;
 					fantasticToggle = false;
 					
 					QualitySettings.SetQualityLevel (3);
@@ -348,8 +348,8 @@ public int window;
 
 						if (PlayerPrefs.GetInt ("de") == 1) {
 				
-								if (perfectToggle = GUI.Toggle (new Rect (Screen.width / 2 - 150, Screen.height / 2 - 59, 308, 27), perfectToggle, "Medium", "Butt7")) {
-										goodToggle = false;
+								if (mediumToggle = GUI.Toggle (new Rect (Screen.width / 2 - 150, Screen.height / 2 - 59, 308, 27), mediumToggle, "Medium", "Butt7")) {
+										weakToggle = false;
 										fantasticToggle = false;
 					
 										QualitySettings.SetQualityLevel (3);
@@ -363,8 +363,8 @@ public int window;
 						if (PlayerPrefs.GetInt ("ru") == 1) {
 				
 								if (fantasticToggle = GUI.Toggle (new Rect (Screen.width / 2 - 150, Screen.height / 2 - 32, 308, 44), fantasticToggle, "Хорошее", "Butt8")) {
-										goodToggle = false;
-										perfectToggle = false;
+										weakToggle = false;
+										mediumToggle = false;
 					
 										QualitySettings.SetQualityLevel (5);
 					
@@ -377,8 +377,8 @@ public int window;
 			if (PlayerPrefs.GetInt ("en") == 1) {
 				
 				if (fantasticToggle = GUI.Toggle (new Rect (Screen.width / 2 - 150, Screen.height / 2 - 32, 308, 44), fantasticToggle, "Fantastic", "Butt8")) {
-					goodToggle = false;
-					perfectToggle = false;
+					weakToggle = false;
+					mediumToggle = false;
 					
 					QualitySettings.SetQualityLevel (5);
 					
@@ -391,8 +391,8 @@ public int window;
 						if (PlayerPrefs.GetInt ("de") == 1) {
 				
 								if (fantasticToggle = GUI.Toggle (new Rect (Screen.width / 2 - 150, Screen.height / 2 - 32, 308, 44), fantasticToggle, "Fantastisch", "Butt8")) {
-										goodToggle = false;
-										perfectToggle = false;
+										weakToggle = false;
+										mediumToggle = false;
 					
 										QualitySettings.SetQualityLevel (5);
 					
@@ -459,7 +459,7 @@ public int window;
 					audio.PlayOneShot(select, 0.7f);
 					Time.timeScale = 1;
 					rot.enabled = !rot.enabled;
-					blur.enabled = !blur.enabled;
+					grayscale.enabled = !grayscale.enabled;
 					window = 1;
 					PauseMesh.SetActive (false);
 				}
@@ -478,7 +478,7 @@ public int window;
 					audio.PlayOneShot(select, 0.7f);
 										Time.timeScale = 1;
 										rot.enabled = !rot.enabled;
-										blur.enabled = !blur.enabled;
+										grayscale.enabled = !grayscale.enabled;
 										window = 1;
 					PauseMesh.SetActive (false);
 								}
@@ -496,7 +496,7 @@ public int window;
 					audio.PlayOneShot(select, 0.7f);
 					Time.timeScale = 1;
 					rot.enabled = !rot.enabled;
-					blur.enabled = !blur.enabled;
+					grayscale.enabled = !grayscale.enabled;
 					window = 1;
 					PauseMesh.SetActive (false);
 				}

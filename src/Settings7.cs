@@ -6,9 +6,9 @@ public class Settings7 : MonoBehaviour
 	public GUISkin settings;
 	public AudioClip pause;
 	public AudioClip go;
-	private GrayscaleEffect blur;
-	private bool goodToggle;
-	private bool perfectToggle;
+	private GrayscaleEffect grayscale;
+	private bool weakToggle;
+	private bool mediumToggle;
 	private bool fantasticToggle;
 	private bool soundToggle;
 	private bool restart;
@@ -24,7 +24,7 @@ public class Settings7 : MonoBehaviour
 	{
 		windowoff = false;
 		load.SetActive (false);
-		blur = GetComponent<GrayscaleEffect> ();
+		grayscale = GetComponent<GrayscaleEffect> ();
 		rot = GetComponent<Rot> ();
 		window = 1;
 		audio.loop = true;
@@ -95,7 +95,7 @@ public class Settings7 : MonoBehaviour
 					audio.clip = pause;
 					audio.Play ();
 					audio.PlayOneShot (select, 0.7f);
-					blur.enabled = true;
+					grayscale.enabled = true;
 					rot.enabled = false;
 					Time.timeScale = 0.0f;
 					PauseMesh.SetActive (true);
@@ -110,7 +110,7 @@ public class Settings7 : MonoBehaviour
 					audio.clip = pause;
 					audio.Play ();
 					audio.PlayOneShot (select, 0.7f);
-					blur.enabled = true;
+					grayscale.enabled = true;
 					rot.enabled = false;
 					Time.timeScale = 0.0f;
 					PauseMesh.SetActive (true);
@@ -125,7 +125,7 @@ public class Settings7 : MonoBehaviour
 					audio.clip = pause;
 					audio.Play ();
 					audio.PlayOneShot (select, 0.7f);
-					blur.enabled = true;
+					grayscale.enabled = true;
 					rot.enabled = false;
 					Time.timeScale = 0.0f;
 					PauseMesh.SetActive (true);
@@ -141,7 +141,7 @@ public class Settings7 : MonoBehaviour
 					audio.clip = pause;
 					audio.Play ();
 					audio.PlayOneShot (select, 0.7f);
-					blur.enabled = true;
+					grayscale.enabled = true;
 					rot.enabled = false;
 					Time.timeScale = 0.0f;
 					PauseMesh.SetActive (true);
@@ -158,7 +158,7 @@ public class Settings7 : MonoBehaviour
 					audio.clip = pause;
 					audio.Play ();
 					audio.PlayOneShot (select, 0.7f);
-					blur.enabled = true;
+					grayscale.enabled = true;
 					rot.enabled = false;
 					Time.timeScale = 0.0f;
 					PauseMesh.SetActive (true);
@@ -175,7 +175,7 @@ public class Settings7 : MonoBehaviour
 					audio.clip = pause;
 					audio.Play ();
 					audio.PlayOneShot (select, 0.7f);
-					blur.enabled = true;
+					grayscale.enabled = true;
 					rot.enabled = false;
 					Time.timeScale = 0.0f;
 					PauseMesh.SetActive (true);
@@ -194,7 +194,7 @@ public class Settings7 : MonoBehaviour
 					audio.PlayOneShot (select, 0.7f);
 					Time.timeScale = 1.0f;
 					rot.enabled = !rot.enabled;
-					blur.enabled = !blur.enabled;
+					grayscale.enabled = !grayscale.enabled;
 					window = 1;
 					PauseMesh.SetActive (false);
 				}
@@ -207,7 +207,7 @@ public class Settings7 : MonoBehaviour
 					audio.PlayOneShot (select, 0.7f);
 					Time.timeScale = 1.0f;
 					rot.enabled = !rot.enabled;
-					blur.enabled = !blur.enabled;
+					grayscale.enabled = !grayscale.enabled;
 					window = 1;
 					PauseMesh.SetActive (false);
 				}
@@ -220,7 +220,7 @@ public class Settings7 : MonoBehaviour
 					audio.PlayOneShot (select, 0.7f);
 					Time.timeScale = 1.0f;
 					rot.enabled = !rot.enabled;
-					blur.enabled = !blur.enabled;
+					grayscale.enabled = !grayscale.enabled;
 					window = 1;
 					PauseMesh.SetActive (false);
 				}
@@ -238,48 +238,48 @@ public class Settings7 : MonoBehaviour
 				}
 
 			if (PlayerPrefs.GetInt ("ru") == 1) {
-				if (goodToggle = GUI.Toggle (new Rect (Screen.width / 2 - 150, Screen.height / 2 - 90, 308, 31), goodToggle, "Плохое", "Butt6")) {
+				if (weakToggle = GUI.Toggle (new Rect (Screen.width / 2 - 150, Screen.height / 2 - 90, 308, 31), weakToggle, "Плохое", "Butt6")) {
 						fantasticToggle = false;
-						perfectToggle = false;
+						mediumToggle = false;
 						QualitySettings.SetQualityLevel (1);
 					}
 				}
 			
 			if (PlayerPrefs.GetInt ("en") == 1) {
-				if (goodToggle = GUI.Toggle (new Rect (Screen.width / 2 - 150, Screen.height / 2 - 90, 308, 31), goodToggle, "Weak", "Butt6")) {
+				if (weakToggle = GUI.Toggle (new Rect (Screen.width / 2 - 150, Screen.height / 2 - 90, 308, 31), weakToggle, "Weak", "Butt6")) {
 						fantasticToggle = false;
-						perfectToggle = false;
+						mediumToggle = false;
 						QualitySettings.SetQualityLevel (1);
 					}
 				}
 			
 			if (PlayerPrefs.GetInt ("de") == 1) {
-				if (goodToggle = GUI.Toggle (new Rect (Screen.width / 2 - 150, Screen.height / 2 - 90, 308, 31), goodToggle, "Gering", "Butt6")) {
+				if (weakToggle = GUI.Toggle (new Rect (Screen.width / 2 - 150, Screen.height / 2 - 90, 308, 31), weakToggle, "Gering", "Butt6")) {
 						fantasticToggle = false;
-						perfectToggle = false;
+						mediumToggle = false;
 						QualitySettings.SetQualityLevel (1);
 					}
 				}
 
 			if (PlayerPrefs.GetInt ("ru") == 1) {
-				if (perfectToggle = GUI.Toggle (new Rect (Screen.width / 2 - 150, Screen.height / 2 - 59, 308, 27), perfectToggle, "Среднее", "Butt7")) {
-						goodToggle = false;
+				if (mediumToggle = GUI.Toggle (new Rect (Screen.width / 2 - 150, Screen.height / 2 - 59, 308, 27), mediumToggle, "Среднее", "Butt7")) {
+						weakToggle = false;
 						fantasticToggle = false;
 						QualitySettings.SetQualityLevel (3);
 					}
 				}
 			
 			if (PlayerPrefs.GetInt ("en") == 1) {
-				if (perfectToggle = GUI.Toggle (new Rect (Screen.width / 2 - 150, Screen.height / 2 - 59, 308, 27), perfectToggle, "Medium", "Butt7")) {
-						goodToggle = false;
+				if (mediumToggle = GUI.Toggle (new Rect (Screen.width / 2 - 150, Screen.height / 2 - 59, 308, 27), mediumToggle, "Medium", "Butt7")) {
+						weakToggle = false;
 						fantasticToggle = false;
 						QualitySettings.SetQualityLevel (3);
 					}
 				}
 			
 			if (PlayerPrefs.GetInt ("de") == 1) {
-				if (perfectToggle = GUI.Toggle (new Rect (Screen.width / 2 - 150, Screen.height / 2 - 59, 308, 27), perfectToggle, "Medium", "Butt7")) {
-						goodToggle = false;
+				if (mediumToggle = GUI.Toggle (new Rect (Screen.width / 2 - 150, Screen.height / 2 - 59, 308, 27), mediumToggle, "Medium", "Butt7")) {
+						weakToggle = false;
 						fantasticToggle = false;
 						QualitySettings.SetQualityLevel (3);
 					}
@@ -287,24 +287,24 @@ public class Settings7 : MonoBehaviour
 
 			if (PlayerPrefs.GetInt ("ru") == 1) {
 				if (fantasticToggle = GUI.Toggle (new Rect (Screen.width / 2 - 150, Screen.height / 2 - 32, 308, 44), fantasticToggle, "Хорошее", "Butt8")) {
-						goodToggle = false;
-						perfectToggle = false;
+						weakToggle = false;
+						mediumToggle = false;
 						QualitySettings.SetQualityLevel (5);
 					}
 				}
 			
 			if (PlayerPrefs.GetInt ("en") == 1) {
 				if (fantasticToggle = GUI.Toggle (new Rect (Screen.width / 2 - 150, Screen.height / 2 - 32, 308, 44), fantasticToggle, "Fantastic", "Butt8")) {
-						goodToggle = false;
-						perfectToggle = false;
+						weakToggle = false;
+						mediumToggle = false;
 						QualitySettings.SetQualityLevel (5);
 					}
 				}
 			
 			if (PlayerPrefs.GetInt ("de") == 1) {
 				if (fantasticToggle = GUI.Toggle (new Rect (Screen.width / 2 - 150, Screen.height / 2 - 32, 308, 44), fantasticToggle, "Fantastisch", "Butt8")) {
-						goodToggle = false;
-						perfectToggle = false;
+						weakToggle = false;
+						mediumToggle = false;
 						QualitySettings.SetQualityLevel (5);
 					}
 				}
@@ -358,7 +358,7 @@ public class Settings7 : MonoBehaviour
 					audio.PlayOneShot (select, 0.7f);
 					Time.timeScale = 1.0f;
 					rot.enabled = !rot.enabled;
-					blur.enabled = !blur.enabled;
+					grayscale.enabled = !grayscale.enabled;
 					window = 1;
 					PauseMesh.SetActive (false);
 				}
@@ -371,7 +371,7 @@ public class Settings7 : MonoBehaviour
 					audio.PlayOneShot (select, 0.7f);
 					Time.timeScale = 1.0f;
 					rot.enabled = !rot.enabled;
-					blur.enabled = !blur.enabled;
+					grayscale.enabled = !grayscale.enabled;
 					window = 1;
 					PauseMesh.SetActive (false);
 				}
@@ -384,7 +384,7 @@ public class Settings7 : MonoBehaviour
 					audio.PlayOneShot (select, 0.7f);
 					Time.timeScale = 1.0f;
 					rot.enabled = !rot.enabled;
-					blur.enabled = !blur.enabled;
+					grayscale.enabled = !grayscale.enabled;
 					window = 1;
 					PauseMesh.SetActive (false);
 				}

@@ -7,7 +7,7 @@ public class Settings8 : MonoBehaviour
 	{
 		windowoff = false;
 		load.SetActive(false);
-		this.blur = GetComponent<GrayscaleEffect>();
+		this.grayscale = GetComponent<GrayscaleEffect>();
 		rot = GetComponent<Rot>();
 		window = 1;
 		audio.loop = true;
@@ -69,7 +69,7 @@ public class Settings8 : MonoBehaviour
 				audio.clip = pause;
 				audio.Play();
 				audio.PlayOneShot(this.select, 0.7f);
-				this.blur.enabled = true;
+				this.grayscale.enabled = true;
 				rot.enabled = false;
 				Time.timeScale = 0f;
 				this.PauseMesh.SetActive(true);
@@ -81,7 +81,7 @@ public class Settings8 : MonoBehaviour
 				audio.clip = pause;
 				audio.Play();
 				audio.PlayOneShot(this.select, 0.7f);
-				this.blur.enabled = true;
+				this.grayscale.enabled = true;
 				rot.enabled = false;
 				Time.timeScale = 0f;
 				this.PauseMesh.SetActive(true);
@@ -93,7 +93,7 @@ public class Settings8 : MonoBehaviour
 				audio.clip = pause;
 				audio.Play();
 				audio.PlayOneShot(this.select, 0.7f);
-				this.blur.enabled = true;
+				this.grayscale.enabled = true;
 				rot.enabled = false;
 				Time.timeScale = 0f;
 				this.PauseMesh.SetActive(true);
@@ -108,7 +108,7 @@ public class Settings8 : MonoBehaviour
 					audio.clip = pause;
 					audio.Play();
 					audio.PlayOneShot(this.select, 0.7f);
-					this.blur.enabled = true;
+					this.grayscale.enabled = true;
 					rot.enabled = false;
 					Time.timeScale = 0f;
 					this.PauseMesh.SetActive(true);
@@ -125,7 +125,7 @@ public class Settings8 : MonoBehaviour
 					audio.clip = pause;
 					audio.Play();
 					audio.PlayOneShot(this.select, 0.7f);
-					this.blur.enabled = true;
+					this.grayscale.enabled = true;
 					rot.enabled = false;
 					Time.timeScale = 0f;
 					this.PauseMesh.SetActive(true);
@@ -142,7 +142,7 @@ public class Settings8 : MonoBehaviour
 					audio.clip = pause;
 					audio.Play();
 					audio.PlayOneShot(this.select, 0.7f);
-					this.blur.enabled = true;
+					this.grayscale.enabled = true;
 					rot.enabled = false;
 					Time.timeScale = 0f;
 					this.PauseMesh.SetActive(true);
@@ -160,7 +160,7 @@ public class Settings8 : MonoBehaviour
 				audio.PlayOneShot(this.select, 0.7f);
 				Time.timeScale = 1f;
 				rot.enabled = !rot.enabled;
-				this.blur.enabled = !this.blur.enabled;
+				this.grayscale.enabled = !this.grayscale.enabled;
 				this.window = 1;
 				this.PauseMesh.SetActive(false);
 			}
@@ -172,7 +172,7 @@ public class Settings8 : MonoBehaviour
 				audio.PlayOneShot(this.select, 0.7f);
 				Time.timeScale = 1f;
 				rot.enabled = !rot.enabled;
-				this.blur.enabled = !this.blur.enabled;
+				this.grayscale.enabled = !this.grayscale.enabled;
 				this.window = 1;
 				this.PauseMesh.SetActive(false);
 			}
@@ -184,7 +184,7 @@ public class Settings8 : MonoBehaviour
 				audio.PlayOneShot(this.select, 0.7f);
 				Time.timeScale = 1f;
 				rot.enabled = !rot.enabled;
-				this.blur.enabled = !this.blur.enabled;
+				this.grayscale.enabled = !this.grayscale.enabled;
 				this.window = 1;
 				this.PauseMesh.SetActive(false);
 			}
@@ -197,58 +197,58 @@ public class Settings8 : MonoBehaviour
 			if (PlayerPrefs.GetInt("de") == 1 && GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 150, 308f, 60f), "Video", "Butt5"))
 			{
 			}
-			if (PlayerPrefs.GetInt("ru") == 1 && (this.goodToggle = GUI.Toggle(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 90, 308f, 31f), this.goodToggle, "Плохое", "Butt6")))
+			if (PlayerPrefs.GetInt("ru") == 1 && (this.weakToggle = GUI.Toggle(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 90, 308f, 31f), this.weakToggle, "Плохое", "Butt6")))
 			{
 				this.fantasticToggle = false;
-				this.perfectToggle = false;
+				this.mediumToggle = false;
 				QualitySettings.SetQualityLevel(1);
 			}
-			if (PlayerPrefs.GetInt("en") == 1 && (this.goodToggle = GUI.Toggle(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 90, 308f, 31f), this.goodToggle, "Weak", "Butt6")))
+			if (PlayerPrefs.GetInt("en") == 1 && (this.weakToggle = GUI.Toggle(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 90, 308f, 31f), this.weakToggle, "Weak", "Butt6")))
 			{
 				this.fantasticToggle = false;
-				this.perfectToggle = false;
+				this.mediumToggle = false;
 				QualitySettings.SetQualityLevel(1);
 			}
-			if (PlayerPrefs.GetInt("de") == 1 && (this.goodToggle = GUI.Toggle(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 90, 308f, 31f), this.goodToggle, "Gering", "Butt6")))
+			if (PlayerPrefs.GetInt("de") == 1 && (this.weakToggle = GUI.Toggle(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 90, 308f, 31f), this.weakToggle, "Gering", "Butt6")))
 			{
 				this.fantasticToggle = false;
-				this.perfectToggle = false;
+				this.mediumToggle = false;
 				QualitySettings.SetQualityLevel(1);
 			}
-			if (PlayerPrefs.GetInt("ru") == 1 && (this.perfectToggle = GUI.Toggle(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 59, 308f, 27f), this.perfectToggle, "Среднее", "Butt7")))
+			if (PlayerPrefs.GetInt("ru") == 1 && (this.mediumToggle = GUI.Toggle(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 59, 308f, 27f), this.mediumToggle, "Среднее", "Butt7")))
 			{
-				this.goodToggle = false;
+				this.weakToggle = false;
 				this.fantasticToggle = false;
 				QualitySettings.SetQualityLevel(3);
 			}
-			if (PlayerPrefs.GetInt("en") == 1 && (this.perfectToggle = GUI.Toggle(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 59, 308f, 27f), this.perfectToggle, "Medium", "Butt7")))
+			if (PlayerPrefs.GetInt("en") == 1 && (this.mediumToggle = GUI.Toggle(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 59, 308f, 27f), this.mediumToggle, "Medium", "Butt7")))
 			{
-				this.goodToggle = false;
+				this.weakToggle = false;
 				this.fantasticToggle = false;
 				QualitySettings.SetQualityLevel(3);
 			}
-			if (PlayerPrefs.GetInt("de") == 1 && (this.perfectToggle = GUI.Toggle(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 59, 308f, 27f), this.perfectToggle, "Medium", "Butt7")))
+			if (PlayerPrefs.GetInt("de") == 1 && (this.mediumToggle = GUI.Toggle(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 59, 308f, 27f), this.mediumToggle, "Medium", "Butt7")))
 			{
-				this.goodToggle = false;
+				this.weakToggle = false;
 				this.fantasticToggle = false;
 				QualitySettings.SetQualityLevel(3);
 			}
 			if (PlayerPrefs.GetInt("ru") == 1 && (this.fantasticToggle = GUI.Toggle(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 32, 308f, 44f), this.fantasticToggle, "Хорошее", "Butt8")))
 			{
-				this.goodToggle = false;
-				this.perfectToggle = false;
+				this.weakToggle = false;
+				this.mediumToggle = false;
 				QualitySettings.SetQualityLevel(5);
 			}
 			if (PlayerPrefs.GetInt("en") == 1 && (this.fantasticToggle = GUI.Toggle(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 32, 308f, 44f), this.fantasticToggle, "Fantastic", "Butt8")))
 			{
-				this.goodToggle = false;
-				this.perfectToggle = false;
+				this.weakToggle = false;
+				this.mediumToggle = false;
 				QualitySettings.SetQualityLevel(5);
 			}
 			if (PlayerPrefs.GetInt("de") == 1 && (this.fantasticToggle = GUI.Toggle(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 32, 308f, 44f), this.fantasticToggle, "Fantastisch", "Butt8")))
 			{
-				this.goodToggle = false;
-				this.perfectToggle = false;
+				this.weakToggle = false;
+				this.mediumToggle = false;
 				QualitySettings.SetQualityLevel(5);
 			}
 			if (PlayerPrefs.GetInt("ru") == 1 && GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2 + 88, 308f, 119f), "Загрузка", "Butt10"))
@@ -298,7 +298,7 @@ public class Settings8 : MonoBehaviour
 				audio.PlayOneShot(this.select, 0.7f);
 				Time.timeScale = 1f;
 				rot.enabled = !rot.enabled;
-				this.blur.enabled = !this.blur.enabled;
+				this.grayscale.enabled = !this.grayscale.enabled;
 				this.window = 1;
 				this.PauseMesh.SetActive(false);
 			}
@@ -310,7 +310,7 @@ public class Settings8 : MonoBehaviour
 				audio.PlayOneShot(this.select, 0.7f);
 				Time.timeScale = 1f;
 				rot.enabled = !rot.enabled;
-				this.blur.enabled = !this.blur.enabled;
+				this.grayscale.enabled = !this.grayscale.enabled;
 				this.window = 1;
 				this.PauseMesh.SetActive(false);
 			}
@@ -322,7 +322,7 @@ public class Settings8 : MonoBehaviour
 				audio.PlayOneShot(this.select, 0.7f);
 				Time.timeScale = 1f;
 				rot.enabled = !rot.enabled;
-				this.blur.enabled = !this.blur.enabled;
+				this.grayscale.enabled = !this.grayscale.enabled;
 				this.window = 1;
 				this.PauseMesh.SetActive(false);
 			}
@@ -413,11 +413,11 @@ public class Settings8 : MonoBehaviour
 
 	public AudioClip go;
 
-	private GrayscaleEffect blur;
+	private GrayscaleEffect grayscale;
 
-	private bool goodToggle;
+	private bool weakToggle;
 
-	private bool perfectToggle;
+	private bool mediumToggle;
 
 	private bool fantasticToggle;
 

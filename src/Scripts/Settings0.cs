@@ -5,9 +5,9 @@ public class Settings0 : MonoBehaviour {
 	public GUISkin settings;
 	public AudioClip pause;
 	public AudioClip go;
-	private GrayscaleEffect blur;
-	private bool goodToggle = false;
-	private bool perfectToggle = false;
+	private GrayscaleEffect grayscale;
+	private bool weakToggle = false;
+	private bool mediumToggle = false;
 	private bool fantasticToggle = false;
 	private bool soundToggle = false;
 	private bool restart = false;
@@ -22,7 +22,7 @@ public class Settings0 : MonoBehaviour {
 	{ 
 		windowoff = false;
 		load.SetActive (false);
-		blur = GetComponent<GrayscaleEffect>();
+		grayscale = GetComponent<GrayscaleEffect>();
 		rot = GetComponent<Rot>();
 		window = 0;
 		audio.loop = true;
@@ -91,7 +91,7 @@ public class Settings0 : MonoBehaviour {
 					audio.clip = pause;
 					audio.Play ();
 					audio.PlayOneShot (select, 0.7f);
-					blur.enabled = true;
+					grayscale.enabled = true;
 					rot.enabled = false;
 					Time.timeScale = 0f;
 					PauseMesh.SetActive (true);
@@ -104,7 +104,7 @@ public class Settings0 : MonoBehaviour {
 					audio.clip = pause;
 					audio.Play ();
 					audio.PlayOneShot (select, 0.7f);
-					blur.enabled = true;
+					grayscale.enabled = true;
 					rot.enabled = false;
 					Time.timeScale = 0f;
 					PauseMesh.SetActive (true);
@@ -117,7 +117,7 @@ public class Settings0 : MonoBehaviour {
 					audio.clip = pause;
 					audio.Play ();
 					audio.PlayOneShot (select, 0.7f);
-					blur.enabled = true;
+					grayscale.enabled = true;
 					rot.enabled = false;
 					Time.timeScale = 0f;
 					PauseMesh.SetActive (true);
@@ -132,7 +132,7 @@ public class Settings0 : MonoBehaviour {
 						audio.clip = pause;
 						audio.Play ();
 						audio.PlayOneShot (select, 0.7f);
-						blur.enabled = true;
+						grayscale.enabled = true;
 						rot.enabled = false;
 						Time.timeScale = 0f;
 						PauseMesh.SetActive (true);
@@ -149,7 +149,7 @@ public class Settings0 : MonoBehaviour {
 						audio.clip = pause;
 						audio.Play ();
 						audio.PlayOneShot (select, 0.7f);
-						blur.enabled = true;
+						grayscale.enabled = true;
 						rot.enabled = false;
 						Time.timeScale = 0f;
 						PauseMesh.SetActive (true);
@@ -166,7 +166,7 @@ public class Settings0 : MonoBehaviour {
 						audio.clip = pause;
 						audio.Play ();
 						audio.PlayOneShot (select, 0.7f);
-						blur.enabled = true;
+						grayscale.enabled = true;
 						rot.enabled = false;
 						Time.timeScale = 0f;
 						PauseMesh.SetActive (true);
@@ -184,7 +184,7 @@ public class Settings0 : MonoBehaviour {
 					audio.PlayOneShot (select, 0.7f);
 					Time.timeScale = 1f;
 					rot.enabled = !rot.enabled;
-					blur.enabled = !blur.enabled;
+					grayscale.enabled = !grayscale.enabled;
 					window = 1;
 					PauseMesh.SetActive (false);
 				};
@@ -197,7 +197,7 @@ public class Settings0 : MonoBehaviour {
 					audio.PlayOneShot (select, 0.7f);
 					Time.timeScale = 1f;
 					rot.enabled = !rot.enabled;
-					blur.enabled = !blur.enabled;
+					grayscale.enabled = !grayscale.enabled;
 					window = 1;
 					PauseMesh.SetActive (false);
 				};
@@ -210,7 +210,7 @@ public class Settings0 : MonoBehaviour {
 					audio.PlayOneShot (select, 0.7f);
 					Time.timeScale = 1f;
 					rot.enabled = !rot.enabled;
-					blur.enabled = !blur.enabled;
+					grayscale.enabled = !grayscale.enabled;
 					window = 1;
 					PauseMesh.SetActive (false);
 				};
@@ -231,65 +231,65 @@ public class Settings0 : MonoBehaviour {
 				}
 			}
 			if (PlayerPrefs.GetInt("ru") == 1) {
-				if (goodToggle = GUI.Toggle(new Rect(Screen.width/2 - 150, Screen.height/2 - 90, 308f, 31f), goodToggle, "Плохое", "Butt6")) {
+				if (weakToggle = GUI.Toggle(new Rect(Screen.width/2 - 150, Screen.height/2 - 90, 308f, 31f), weakToggle, "Плохое", "Butt6")) {
 					fantasticToggle = false;
-					perfectToggle = false;
+					mediumToggle = false;
 					QualitySettings.SetQualityLevel (1);
 				}
 			}
 			if (PlayerPrefs.GetInt("en") == 1) {
-				if (goodToggle = GUI.Toggle(new Rect(Screen.width/2 - 150, Screen.height/2 - 90, 308f, 31f), goodToggle, "Weak", "Butt6")) {
+				if (weakToggle = GUI.Toggle(new Rect(Screen.width/2 - 150, Screen.height/2 - 90, 308f, 31f), weakToggle, "Weak", "Butt6")) {
 					fantasticToggle = false;
-					perfectToggle = false;
+					mediumToggle = false;
 					QualitySettings.SetQualityLevel (1);
 				}
 			}
 			if (PlayerPrefs.GetInt("de") == 1) {
-				if (goodToggle = GUI.Toggle(new Rect(Screen.width/2 - 150, Screen.height/2 - 90, 308f, 31f), goodToggle, "Gering", "Butt6")) {
+				if (weakToggle = GUI.Toggle(new Rect(Screen.width/2 - 150, Screen.height/2 - 90, 308f, 31f), weakToggle, "Gering", "Butt6")) {
 					fantasticToggle = false;
-					perfectToggle = false;
+					mediumToggle = false;
 					QualitySettings.SetQualityLevel (1);
 				}
 			}
 			if (PlayerPrefs.GetInt("ru") == 1) {
-				if (perfectToggle = GUI.Toggle(new Rect(Screen.width/2 - 150, Screen.height/2 - 59, 308f, 27f), perfectToggle, "Среднее", "Butt7")) {
-					goodToggle = false;
+				if (mediumToggle = GUI.Toggle(new Rect(Screen.width/2 - 150, Screen.height/2 - 59, 308f, 27f), mediumToggle, "Среднее", "Butt7")) {
+					weakToggle = false;
 					fantasticToggle = false;
 					QualitySettings.SetQualityLevel (3);
 				}
 			}
 			if (PlayerPrefs.GetInt("en") == 1) {
-				if (perfectToggle = GUI.Toggle(new Rect(Screen.width/2 - 150, Screen.height/2 - 59, 308f, 27f), perfectToggle, "Medium", "Butt7")) {
-					goodToggle = false;
+				if (mediumToggle = GUI.Toggle(new Rect(Screen.width/2 - 150, Screen.height/2 - 59, 308f, 27f), mediumToggle, "Medium", "Butt7")) {
+					weakToggle = false;
 					fantasticToggle = false;
 					QualitySettings.SetQualityLevel (3);
 				}
 			}
 			if (PlayerPrefs.GetInt("de") == 1) {
-				if (perfectToggle = GUI.Toggle(new Rect(Screen.width/2 - 150, Screen.height/2 - 59, 308f, 27f), perfectToggle, "Medium", "Butt7")) {
-					goodToggle = false;
+				if (mediumToggle = GUI.Toggle(new Rect(Screen.width/2 - 150, Screen.height/2 - 59, 308f, 27f), mediumToggle, "Medium", "Butt7")) {
+					weakToggle = false;
 					fantasticToggle = false;
 					QualitySettings.SetQualityLevel (3);
 				}
 			}
 			if (PlayerPrefs.GetInt("ru") == 1) {
 				if (fantasticToggle = GUI.Toggle(new Rect(Screen.width/2 - 150, Screen.height/2 - 32, 308f, 44f), fantasticToggle, "Хорошее", "Butt8")) {
-					goodToggle = false;
-					perfectToggle = false;
+					weakToggle = false;
+					mediumToggle = false;
 					QualitySettings.SetQualityLevel (5);
 				}
 			}
 			if (PlayerPrefs.GetInt("en") == 1) {
 				if (fantasticToggle = GUI.Toggle(new Rect(Screen.width/2 - 150, Screen.height/2 - 32, 308f, 44f), fantasticToggle, "Fantastic", "Butt8")) {
-					goodToggle = false;
-					perfectToggle = false;
+					weakToggle = false;
+					mediumToggle = false;
 					QualitySettings.SetQualityLevel (5);
 				}
 			}
 			if (PlayerPrefs.GetInt("de") == 1) {
 				if (fantasticToggle = GUI.Toggle(new Rect(Screen.width/2 - 150, Screen.height/2 - 32, 308f, 44f), fantasticToggle, "Fantastisch", "Butt8")) {
-					goodToggle = false;
-					perfectToggle = false;
+					weakToggle = false;
+					mediumToggle = false;
 					QualitySettings.SetQualityLevel (5);
 				}
 			}
@@ -339,7 +339,7 @@ public class Settings0 : MonoBehaviour {
 					audio.PlayOneShot (select, 0.7f);
 					Time.timeScale = 1f;
 					rot.enabled = !rot.enabled;
-					blur.enabled = !blur.enabled;
+					grayscale.enabled = !grayscale.enabled;
 					window = 1;
 					PauseMesh.SetActive (false);
 				};
@@ -352,7 +352,7 @@ public class Settings0 : MonoBehaviour {
 					audio.PlayOneShot (select, 0.7f);
 					Time.timeScale = 1f;
 					rot.enabled = !rot.enabled;
-					blur.enabled = !blur.enabled;
+					grayscale.enabled = !grayscale.enabled;
 					window = 1;
 					PauseMesh.SetActive (false);
 				};
@@ -365,7 +365,7 @@ public class Settings0 : MonoBehaviour {
 					audio.PlayOneShot (select, 0.7f);
 					Time.timeScale = 1f;
 					rot.enabled = !rot.enabled;
-					blur.enabled = !blur.enabled;
+					grayscale.enabled = !grayscale.enabled;
 					window = 1;
 					PauseMesh.SetActive (false);
 				};

@@ -6,9 +6,9 @@ public class Settings9 : MonoBehaviour
     public GUISkin settings;
     public AudioClip pause;
     public AudioClip go;
-    private GrayscaleEffect blur;
-    private bool goodToggle   = false;     
-    private bool perfectToggle = false;
+    private GrayscaleEffect grayscale;
+    private bool weakToggle   = false;     
+    private bool mediumToggle = false;
     private bool fantasticToggle = false;
 	private bool soundToggle = false;
     private bool restart = false;
@@ -23,7 +23,7 @@ public class Settings9 : MonoBehaviour
     {
         windowoff = false;
         load.SetActive(false);
-        blur = GetComponent<GrayscaleEffect>();
+        grayscale = GetComponent<GrayscaleEffect>();
         rot = GetComponent<Rot>();
          
         window = 1;
@@ -107,7 +107,7 @@ public class Settings9 : MonoBehaviour
                 audio.clip = pause;
                 audio.Play();
                 audio.PlayOneShot(select, 0.7F);
-                blur.enabled = true;
+                grayscale.enabled = true;
                 rot.enabled = false;
                 Time.timeScale = 0;
                     PauseMesh.SetActive(true);
@@ -122,7 +122,7 @@ public class Settings9 : MonoBehaviour
                 audio.clip = pause;
                 audio.Play();
                     audio.PlayOneShot(select, 0.7F);
-                blur.enabled = true;
+                grayscale.enabled = true;
                 rot.enabled = false;
                 Time.timeScale = 0;
                     PauseMesh.SetActive(true);
@@ -137,7 +137,7 @@ public class Settings9 : MonoBehaviour
                 audio.clip = pause;
                 audio.Play();
                     audio.PlayOneShot(select, 0.7F);
-                blur.enabled = true;
+                grayscale.enabled = true;
                 rot.enabled = false;
                 Time.timeScale = 0;
                     PauseMesh.SetActive(true);
@@ -155,7 +155,7 @@ public class Settings9 : MonoBehaviour
                         audio.clip = pause;
                         audio.Play();
                         audio.PlayOneShot(select, 0.7F);
-                        blur.enabled = true;
+                        grayscale.enabled = true;
                         rot.enabled = false;
                         Time.timeScale = 0;
                         PauseMesh.SetActive(true);
@@ -175,7 +175,7 @@ public class Settings9 : MonoBehaviour
                         audio.clip = pause;
                         audio.Play();
                         audio.PlayOneShot(select, 0.7F);
-                        blur.enabled = true;
+                        grayscale.enabled = true;
                         rot.enabled = false;
                         Time.timeScale = 0;
                         PauseMesh.SetActive(true);
@@ -195,7 +195,7 @@ public class Settings9 : MonoBehaviour
                         audio.clip = pause;
                         audio.Play();
                         audio.PlayOneShot(select, 0.7F);
-                        blur.enabled = true;
+                        grayscale.enabled = true;
                         rot.enabled = false;
                         Time.timeScale = 0;
                         PauseMesh.SetActive(true);
@@ -217,7 +217,7 @@ public class Settings9 : MonoBehaviour
                 audio.PlayOneShot(select, 0.7F);
                 Time.timeScale = 1;
                 rot.enabled = !rot.enabled;
-                blur.enabled = !blur.enabled;
+                grayscale.enabled = !grayscale.enabled;
                 window = 1;
                     PauseMesh.SetActive(false);
                 }
@@ -232,7 +232,7 @@ public class Settings9 : MonoBehaviour
                 audio.PlayOneShot(select, 0.7F);
                 Time.timeScale = 1;
                 rot.enabled = !rot.enabled;
-                blur.enabled = !blur.enabled;
+                grayscale.enabled = !grayscale.enabled;
                 window = 1;
                     PauseMesh.SetActive(false);
                 }
@@ -247,7 +247,7 @@ public class Settings9 : MonoBehaviour
                     audio.PlayOneShot(select, 0.7F);
                     Time.timeScale = 1;
                     rot.enabled = !rot.enabled;
-                    blur.enabled = !blur.enabled;
+                    grayscale.enabled = !grayscale.enabled;
                     window = 1;
                     PauseMesh.SetActive(false);
                 }
@@ -270,54 +270,54 @@ public class Settings9 : MonoBehaviour
 
             if (PlayerPrefs.GetInt("ru") == 1)
             {
-                if (goodToggle = GUI.Toggle(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 90, 308, 31), goodToggle, "Плохое", "Butt6"))
+                if (weakToggle = GUI.Toggle(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 90, 308, 31), weakToggle, "Плохое", "Butt6"))
                 {
                     fantasticToggle = false;
-                    perfectToggle = false;
+                    mediumToggle = false;
                     QualitySettings.SetQualityLevel(1);
                 }
             }
             if (PlayerPrefs.GetInt("en") == 1)
             {
-                if (goodToggle = GUI.Toggle(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 90, 308, 31), goodToggle, "Weak", "Butt6"))
+                if (weakToggle = GUI.Toggle(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 90, 308, 31), weakToggle, "Weak", "Butt6"))
                 {
                     fantasticToggle = false;
-                    perfectToggle = false;
+                    mediumToggle = false;
                     QualitySettings.SetQualityLevel(1);
                 }
             }
             if (PlayerPrefs.GetInt("de") == 1)
             {
-                if (goodToggle = GUI.Toggle(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 90, 308, 31), goodToggle, "Gering", "Butt6"))
+                if (weakToggle = GUI.Toggle(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 90, 308, 31), weakToggle, "Gering", "Butt6"))
                 {
                     fantasticToggle = false;
-                    perfectToggle = false;
+                    mediumToggle = false;
                     QualitySettings.SetQualityLevel(1);
                 }
             }
             if (PlayerPrefs.GetInt("ru") == 1)
             {
-                if (perfectToggle = GUI.Toggle(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 59, 308, 27), perfectToggle, "Среднее", "Butt7"))
+                if (mediumToggle = GUI.Toggle(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 59, 308, 27), mediumToggle, "Среднее", "Butt7"))
                 {
-                    goodToggle = false;
+                    weakToggle = false;
                     fantasticToggle = false;
                     QualitySettings.SetQualityLevel(3);
                 }
             }
             if (PlayerPrefs.GetInt("en") == 1)
             {
-                if (perfectToggle = GUI.Toggle(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 59, 308, 27), perfectToggle, "Medium", "Butt7"))
+                if (mediumToggle = GUI.Toggle(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 59, 308, 27), mediumToggle, "Medium", "Butt7"))
                 {
-                    goodToggle = false;
+                    weakToggle = false;
                     fantasticToggle = false;
                     QualitySettings.SetQualityLevel(3);
                 }
             }
             if (PlayerPrefs.GetInt("de") == 1)
             {
-                if (perfectToggle = GUI.Toggle(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 59, 308, 27), perfectToggle, "Medium", "Butt7"))
+                if (mediumToggle = GUI.Toggle(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 59, 308, 27), mediumToggle, "Medium", "Butt7"))
                 {
-                    goodToggle = false;
+                    weakToggle = false;
                     fantasticToggle = false;
                     QualitySettings.SetQualityLevel(3);
                 }
@@ -326,8 +326,8 @@ public class Settings9 : MonoBehaviour
             {
                 if (fantasticToggle = GUI.Toggle(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 32, 308, 44), fantasticToggle, "Хорошее", "Butt8"))
                 {
-                    goodToggle = false;
-                    perfectToggle = false;
+                    weakToggle = false;
+                    mediumToggle = false;
                     QualitySettings.SetQualityLevel(5);
                 }
             }
@@ -335,8 +335,8 @@ public class Settings9 : MonoBehaviour
             {
                 if (fantasticToggle = GUI.Toggle(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 32, 308, 44), fantasticToggle, "Fantastic", "Butt8"))
                 {
-                    goodToggle = false;
-                    perfectToggle = false;
+                    weakToggle = false;
+                    mediumToggle = false;
                     QualitySettings.SetQualityLevel(5);
                 }
             }
@@ -344,8 +344,8 @@ public class Settings9 : MonoBehaviour
             {
                 if (fantasticToggle = GUI.Toggle(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 32, 308, 44), fantasticToggle, "Fantastisch", "Butt8"))
                 {
-                    goodToggle = false;
-                    perfectToggle = false;
+                    weakToggle = false;
+                    mediumToggle = false;
                     QualitySettings.SetQualityLevel(5);
                 }
             }
@@ -408,7 +408,7 @@ public class Settings9 : MonoBehaviour
                     audio.PlayOneShot(select, 0.7F);
                     Time.timeScale = 1;
                     rot.enabled = !rot.enabled;
-                    blur.enabled = !blur.enabled;
+                    grayscale.enabled = !grayscale.enabled;
                     window = 1;
                     PauseMesh.SetActive(false);
                 }
@@ -423,7 +423,7 @@ public class Settings9 : MonoBehaviour
                     audio.PlayOneShot(select, 0.7F);
                     Time.timeScale = 1;
                     rot.enabled = !rot.enabled;
-                    blur.enabled = !blur.enabled;
+                    grayscale.enabled = !grayscale.enabled;
                     window = 1;
                     PauseMesh.SetActive(false);
                 }
@@ -439,7 +439,7 @@ public class Settings9 : MonoBehaviour
                     audio.PlayOneShot(select, 0.7F);
                     Time.timeScale = 1;
                     rot.enabled = !rot.enabled;
-                    blur.enabled = !blur.enabled;
+                    grayscale.enabled = !grayscale.enabled;
                     window = 1;
                     PauseMesh.SetActive(false);
                 }

@@ -7,8 +7,8 @@ public class Settings6 : MonoBehaviour
 		public AudioClip pause;
 		public AudioClip go;
 	
-		private GrayscaleEffect blur;
-		private bool goodToggle, perfectToggle, fantasticToggle, soundToggle;
+		private GrayscaleEffect grayscale;
+		private bool weakToggle, mediumToggle, fantasticToggle, soundToggle;
 		private bool restart;
 		
 		public int window;
@@ -27,7 +27,7 @@ public class Settings6 : MonoBehaviour
 	{
 	windowoff = false;
 		load.SetActive(false);
-		blur = GetComponent<GrayscaleEffect>();
+		grayscale = GetComponent<GrayscaleEffect>();
 		rot = GetComponent<Rot>();
 		window = 1;
 		
@@ -148,7 +148,7 @@ GameManager6.ClickCount6 = 0;
 	audio.Play();
 				audio.PlayOneShot(select, 0.7F);
 			
-				blur.enabled = true;
+				grayscale.enabled = true;
 				
 				rot.enabled = false;
 				
@@ -169,7 +169,7 @@ GameManager6.ClickCount6 = 0;
 	audio.Play();
 				audio.PlayOneShot(select, 0.7F);
 			
-				blur.enabled = true;
+				grayscale.enabled = true;
 				
 				rot.enabled = false;
 				
@@ -191,7 +191,7 @@ GameManager6.ClickCount6 = 0;
 	audio.Play();
 				audio.PlayOneShot(select, 0.7F);
 			
-				blur.enabled = true;
+				grayscale.enabled = true;
 				
 				rot.enabled = false;
 				
@@ -217,7 +217,7 @@ GameManager6.ClickCount6 = 0;
 	audio.Play();
 				audio.PlayOneShot(select, 0.7F);
 			
-				blur.enabled = true;
+				grayscale.enabled = true;
 				
 				rot.enabled = false;
 				
@@ -247,7 +247,7 @@ GameManager6.ClickCount6 = 0;
 	audio.Play();
 				audio.PlayOneShot(select, 0.7F);
 			
-				blur.enabled = true;
+				grayscale.enabled = true;
 				
 				rot.enabled = false;
 				
@@ -271,7 +271,7 @@ GameManager6.ClickCount6 = 0;
 				audio.Play();
 				audio.PlayOneShot(select, 0.7F);
 			
-				blur.enabled = true;
+				grayscale.enabled = true;
 				
 				rot.enabled = false;
 				
@@ -301,7 +301,7 @@ GameManager6.ClickCount6 = 0;
 				Time.timeScale = 1;
 				
 				rot.enabled = !rot.enabled;
-				blur.enabled = !blur.enabled;
+				grayscale.enabled = !grayscale.enabled;
 				
 				window = 1;
 			
@@ -322,7 +322,7 @@ GameManager6.ClickCount6 = 0;
 				Time.timeScale = 1;
 				
 				rot.enabled = !rot.enabled;
-				blur.enabled = !blur.enabled;
+				grayscale.enabled = !grayscale.enabled;
 				
 				window = 1;
 			
@@ -339,7 +339,7 @@ GameManager6.ClickCount6 = 0;
 				Time.timeScale = 1;
 				
 				rot.enabled = !rot.enabled;
-				blur.enabled = !blur.enabled;
+				grayscale.enabled = !grayscale.enabled;
 				
 				window = 1;
 			
@@ -364,30 +364,30 @@ GameManager6.ClickCount6 = 0;
 		
 						if(PlayerPrefs.GetInt("ru") == 1)
 						{
-		        		if( goodToggle = GUI.Toggle( new Rect(Screen.width/2 - 150 , Screen.height/2 - 90, 308, 31), goodToggle, "Плохое" , "Butt6" )) 
+		        		if( weakToggle = GUI.Toggle( new Rect(Screen.width/2 - 150 , Screen.height/2 - 90, 308, 31), weakToggle, "Плохое" , "Butt6" )) 
                			 {
 				
 								fantasticToggle = false;
-				 				perfectToggle = false;
+				 				mediumToggle = false;
 							
 								QualitySettings.SetQualityLevel(1);
                         }
                 }
                 
                                  if (PlayerPrefs.GetInt("en") == 1)
-		       					 if( goodToggle = GUI.Toggle( new Rect(Screen.width/2 - 150 , Screen.height/2 - 90, 308, 31), goodToggle, "Weak" , "Butt6" )) 
+		       					 if( weakToggle = GUI.Toggle( new Rect(Screen.width/2 - 150 , Screen.height/2 - 90, 308, 31), weakToggle, "Weak" , "Butt6" )) 
 	            {
 								fantasticToggle = false;
-				 				perfectToggle = false;
+				 				mediumToggle = false;
 							
 								QualitySettings.SetQualityLevel(1);
                 }
 	                if (PlayerPrefs.GetInt("de") == 1)
-	            		if( goodToggle = GUI.Toggle( new Rect(Screen.width/2 - 150 , Screen.height/2 - 90, 308, 31), goodToggle, "Gering" , "Butt6" )) 
+	            		if( weakToggle = GUI.Toggle( new Rect(Screen.width/2 - 150 , Screen.height/2 - 90, 308, 31), weakToggle, "Gering" , "Butt6" )) 
 	                	{
 
 								fantasticToggle = false;
-				 				perfectToggle = false;
+				 				mediumToggle = false;
 							
 								QualitySettings.SetQualityLevel(1);
                 } 	            	
@@ -396,26 +396,26 @@ GameManager6.ClickCount6 = 0;
 		
 						if(PlayerPrefs.GetInt("ru") == 1)
 						{
-		        	if( perfectToggle = GUI.Toggle( new Rect(Screen.width/2 - 150 , Screen.height/2 - 59, 308, 27), perfectToggle, "Среднее"  , "Butt7")) 
+		        	if( mediumToggle = GUI.Toggle( new Rect(Screen.width/2 - 150 , Screen.height/2 - 59, 308, 27), mediumToggle, "Среднее"  , "Butt7")) 
 		            {
-								goodToggle = false; 
+								weakToggle = false; 
 								fantasticToggle = false;
 							 
 								QualitySettings.SetQualityLevel(3);
                     }
                 }
                 	    	if (PlayerPrefs.GetInt("en") == 1)
-              		        if( perfectToggle = GUI.Toggle( new Rect(Screen.width/2 - 150 , Screen.height/2 - 59, 308, 27), perfectToggle, "Medium"  , "Butt7")) 
+              		        if( mediumToggle = GUI.Toggle( new Rect(Screen.width/2 - 150 , Screen.height/2 - 59, 308, 27), mediumToggle, "Medium"  , "Butt7")) 
 	                    	{
-								goodToggle = false; 
+								weakToggle = false; 
 								fantasticToggle = false;
 							 
 								QualitySettings.SetQualityLevel(3);
                     	}
 		    	if (PlayerPrefs.GetInt("de") == 1)
-		         	if( perfectToggle = GUI.Toggle( new Rect(Screen.width/2 - 150 , Screen.height/2 - 59, 308, 27), perfectToggle, "Medium"  , "Butt7")) 
+		         	if( mediumToggle = GUI.Toggle( new Rect(Screen.width/2 - 150 , Screen.height/2 - 59, 308, 27), mediumToggle, "Medium"  , "Butt7")) 
 	            	{
-								goodToggle = false; 
+								weakToggle = false; 
 								fantasticToggle = false;
 							 
 								QualitySettings.SetQualityLevel(3);
@@ -424,22 +424,22 @@ GameManager6.ClickCount6 = 0;
 		    	if (PlayerPrefs.GetInt("ru") == 1)				
 		        	 if( fantasticToggle = GUI.Toggle( new Rect(Screen.width/2 - 150 , Screen.height/2 - 32, 308, 44), fantasticToggle, "Хорошее" , "Butt8" )) 
 		            {
-								goodToggle = false;
-								perfectToggle = false;
+								weakToggle = false;
+								mediumToggle = false;
 				                QualitySettings.SetQualityLevel(5);
                     }
                     		    	if (PlayerPrefs.GetInt("en") == 1)				
 						        		if( fantasticToggle = GUI.Toggle( new Rect(Screen.width/2 - 150 , Screen.height/2 - 32, 308, 44), fantasticToggle, "Fantastic" , "Butt8" )) 
 						            	{
-								goodToggle = false;
-								perfectToggle = false;
+								weakToggle = false;
+								mediumToggle = false;
 				                QualitySettings.SetQualityLevel(5);
                     			}
 		    	if (PlayerPrefs.GetInt("de") == 1)				
 		        		if( fantasticToggle = GUI.Toggle( new Rect(Screen.width/2 - 150 , Screen.height/2 - 32, 308, 44), fantasticToggle, "Fantastisch" , "Butt8" )) 
 		            {
-								goodToggle = false;
-								perfectToggle = false;
+								weakToggle = false;
+								mediumToggle = false;
 				                QualitySettings.SetQualityLevel(5);
                 }
 		
@@ -510,7 +510,7 @@ GameManager6.ClickCount6 = 0;
 				Time.timeScale = 1;
 				
 				rot.enabled = !rot.enabled;
-				blur.enabled = !blur.enabled;
+				grayscale.enabled = !grayscale.enabled;
 				
 				window = 1;
 			
@@ -530,7 +530,7 @@ GameManager6.ClickCount6 = 0;
 								Time.timeScale = 1;
 								
 								rot.enabled = !rot.enabled;
-								blur.enabled = !blur.enabled;
+								grayscale.enabled = !grayscale.enabled;
 								
 								window = 1;
 			
@@ -550,7 +550,7 @@ GameManager6.ClickCount6 = 0;
 							Time.timeScale = 1;
 							
 							rot.enabled = !rot.enabled;
-							blur.enabled = !blur.enabled;
+							grayscale.enabled = !grayscale.enabled;
 							
 							window = 1;
 			

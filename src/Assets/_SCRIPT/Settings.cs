@@ -6,9 +6,9 @@ public class Settings : MonoBehaviour {
 	public GUISkin settings;
 	public AudioClip pause;
 	public AudioClip go;
-	private GrayscaleEffect blur;
-	private bool goodToggle;
-	private bool perfectToggle;
+	private GrayscaleEffect grayscale;
+	private bool weakToggle;
+	private bool mediumToggle;
 	private bool fantasticToggle;
 	private bool soundToggle;
 	private bool restart;
@@ -24,7 +24,7 @@ public class Settings : MonoBehaviour {
 	{
 		windowoff=false;
 		load.SetActive(false);
-		blur=GetComponent<GrayscaleEffect>();
+		grayscale=GetComponent<GrayscaleEffect>();
 		rot=GetComponent<Rot>();
 		window=1;
 		audio.loop=true;
@@ -109,7 +109,7 @@ public class Settings : MonoBehaviour {
 					audio.clip=pause;
 					audio.Play();
 					audio.PlayOneShot(select,0.7f);
-					blur.enabled=true;
+					grayscale.enabled=true;
 					rot.enabled=false;
 					Time.timeScale=0;
 					PauseMesh.SetActive(true);
@@ -126,7 +126,7 @@ public class Settings : MonoBehaviour {
 					audio.clip=pause;
 					audio.Play();
 					audio.PlayOneShot(select,0.7f);
-					blur.enabled=true;
+					grayscale.enabled=true;
 					rot.enabled=false;
 					Time.timeScale=0;
 					PauseMesh.SetActive(true);
@@ -143,7 +143,7 @@ public class Settings : MonoBehaviour {
 					audio.clip=pause;
 					audio.Play();
 					audio.PlayOneShot(select,0.7f);
-					blur.enabled=true;
+					grayscale.enabled=true;
 					rot.enabled=false;
 					Time.timeScale=0;
 					PauseMesh.SetActive(true);
@@ -162,7 +162,7 @@ public class Settings : MonoBehaviour {
 						audio.clip=pause;
 						audio.Play();
 						audio.PlayOneShot(select,0.7f);
-						blur.enabled=true;
+						grayscale.enabled=true;
 						rot.enabled=false;
 						Time.timeScale=0;
 						PauseMesh.SetActive(true);
@@ -183,7 +183,7 @@ public class Settings : MonoBehaviour {
 						audio.clip=pause;
 						audio.Play();
 						audio.PlayOneShot(select,0.7f);
-						blur.enabled=true;
+						grayscale.enabled=true;
 						rot.enabled=false;
 						Time.timeScale=0;
 						PauseMesh.SetActive(true);
@@ -205,7 +205,7 @@ public class Settings : MonoBehaviour {
 						audio.clip=pause;
 						audio.Play();
 						audio.PlayOneShot(select,0.7f);
-						blur.enabled=true;
+						grayscale.enabled=true;
 						rot.enabled=false;
 						Time.timeScale=0;
 						PauseMesh.SetActive(true);
@@ -237,7 +237,7 @@ public class Settings : MonoBehaviour {
 					audio.PlayOneShot(select,0.7f);
 					Time.timeScale=1;
 					rot.enabled=!rot.enabled;
-					blur.enabled=!blur.enabled;
+					grayscale.enabled=!grayscale.enabled;
 					window=1;
 					PauseMesh.SetActive(false);
 				}
@@ -252,7 +252,7 @@ public class Settings : MonoBehaviour {
 					audio.PlayOneShot(select,0.7f);
 					Time.timeScale=1;
 					rot.enabled=!rot.enabled;
-					blur.enabled=!blur.enabled;
+					grayscale.enabled=!grayscale.enabled;
 					window=1;
 					PauseMesh.SetActive(false);
 				}
@@ -267,7 +267,7 @@ public class Settings : MonoBehaviour {
 					audio.PlayOneShot(select,0.7f);
 					Time.timeScale=1;
 					rot.enabled=!rot.enabled;
-					blur.enabled=!blur.enabled;
+					grayscale.enabled=!grayscale.enabled;
 					window=1;
 					PauseMesh.SetActive(false);
 				}
@@ -295,54 +295,54 @@ public class Settings : MonoBehaviour {
 			}
 			if (PlayerPrefs.GetInt("ru") == 1)
 			{
-				if(goodToggle=GUI.Toggle(new Rect(Screen.width/2-150,Screen.height/2-90,308,31), goodToggle, "Плохое","Butt6"))
+				if(weakToggle=GUI.Toggle(new Rect(Screen.width/2-150,Screen.height/2-90,308,31), weakToggle, "Плохое","Butt6"))
 				{
 					fantasticToggle=false;
-					perfectToggle=false;
+					mediumToggle=false;
 					QualitySettings.SetQualityLevel(1);
 				}
 			}
 			if (PlayerPrefs.GetInt("en") == 1)
 			{
-				if(goodToggle=GUI.Toggle(new Rect(Screen.width/2-150,Screen.height/2-90,308,31), goodToggle, "Weak","Butt6"))
+				if(weakToggle=GUI.Toggle(new Rect(Screen.width/2-150,Screen.height/2-90,308,31), weakToggle, "Weak","Butt6"))
 				{
 					fantasticToggle=false;
-					perfectToggle=false;
+					mediumToggle=false;
 					QualitySettings.SetQualityLevel(1);
 				}
 			}
 			if (PlayerPrefs.GetInt("de") == 1)
 			{
-				if(goodToggle=GUI.Toggle(new Rect(Screen.width/2-150,Screen.height/2-90,308,31), goodToggle, "Gering","Butt6"))
+				if(weakToggle=GUI.Toggle(new Rect(Screen.width/2-150,Screen.height/2-90,308,31), weakToggle, "Gering","Butt6"))
 				{
 					fantasticToggle=false;
-					perfectToggle=false;
+					mediumToggle=false;
 					QualitySettings.SetQualityLevel(1);
 				}
 			}
 			if (PlayerPrefs.GetInt("ru") == 1)
 			{
-				if(perfectToggle=GUI.Toggle(new Rect(Screen.width/2-150,Screen.height/2-59,308,27), perfectToggle, "Среднее","Butt7"))
+				if(mediumToggle=GUI.Toggle(new Rect(Screen.width/2-150,Screen.height/2-59,308,27), mediumToggle, "Среднее","Butt7"))
 				{
-					goodToggle=false;
+					weakToggle=false;
 					fantasticToggle=false;
 					QualitySettings.SetQualityLevel(3);
 				}
 			}
 			if (PlayerPrefs.GetInt("en") == 1)
 			{
-				if(perfectToggle=GUI.Toggle(new Rect(Screen.width/2-150,Screen.height/2-59,308,27), perfectToggle, "Medium","Butt7"))
+				if(mediumToggle=GUI.Toggle(new Rect(Screen.width/2-150,Screen.height/2-59,308,27), mediumToggle, "Medium","Butt7"))
 				{
-					goodToggle=false;
+					weakToggle=false;
 					fantasticToggle=false;
 					QualitySettings.SetQualityLevel(3);
 				}
 			}
 			if (PlayerPrefs.GetInt("de") == 1)
 			{
-				if(perfectToggle=GUI.Toggle(new Rect(Screen.width/2-150,Screen.height/2-59,308,27), perfectToggle, "Medium","Butt7"))
+				if(mediumToggle=GUI.Toggle(new Rect(Screen.width/2-150,Screen.height/2-59,308,27), mediumToggle, "Medium","Butt7"))
 				{
-					goodToggle=false;
+					weakToggle=false;
 					fantasticToggle=false;
 					QualitySettings.SetQualityLevel(3);
 				}
@@ -351,8 +351,8 @@ public class Settings : MonoBehaviour {
 			{
 				if(fantasticToggle=GUI.Toggle(new Rect(Screen.width/2-150,Screen.height/2-32,308,44), fantasticToggle, "Хорошее","Butt8"))
 				{
-					goodToggle=false;
-					perfectToggle=false;
+					weakToggle=false;
+					mediumToggle=false;
 					QualitySettings.SetQualityLevel(5);
 				}
 			}
@@ -360,8 +360,8 @@ public class Settings : MonoBehaviour {
 			{
 				if(fantasticToggle=GUI.Toggle(new Rect(Screen.width/2-150,Screen.height/2-32,308,44), fantasticToggle, "Fantastic","Butt8"))
 				{
-					goodToggle=false;
-					perfectToggle=false;
+					weakToggle=false;
+					mediumToggle=false;
 					QualitySettings.SetQualityLevel(5);
 				}
 			}
@@ -369,8 +369,8 @@ public class Settings : MonoBehaviour {
 			{
 				if(fantasticToggle=GUI.Toggle(new Rect(Screen.width/2-150,Screen.height/2-32,308,44), fantasticToggle, "Fantastisch","Butt8"))
 				{
-					goodToggle=false;
-					perfectToggle=false;
+					weakToggle=false;
+					mediumToggle=false;
 					QualitySettings.SetQualityLevel(5);
 				}
 			}
@@ -440,7 +440,7 @@ public class Settings : MonoBehaviour {
 					audio.PlayOneShot(select,0.7f);
 					Time.timeScale=1;
 					rot.enabled=!rot.enabled;
-					blur.enabled=!blur.enabled;
+					grayscale.enabled=!grayscale.enabled;
 					window=1;
 					PauseMesh.SetActive(false);
 				}
@@ -455,7 +455,7 @@ public class Settings : MonoBehaviour {
 					audio.PlayOneShot(select,0.7f);
 					Time.timeScale=1;
 					rot.enabled=!rot.enabled;
-					blur.enabled=!blur.enabled;
+					grayscale.enabled=!grayscale.enabled;
 					window=1;
 					PauseMesh.SetActive(false);
 				}
@@ -470,7 +470,7 @@ public class Settings : MonoBehaviour {
 					audio.PlayOneShot(select,0.7f);
 					Time.timeScale=1;
 					rot.enabled=!rot.enabled;
-					blur.enabled=!blur.enabled;
+					grayscale.enabled=!grayscale.enabled;
 					window=1;
 					PauseMesh.SetActive(false);
 				}
