@@ -102,7 +102,7 @@ public class GameManager0 : MonoBehaviour
 		GUI.skin = skin;
 
 
-		if(curCount==8)
+		if(curCount==needCount)
 		{
 			guishka = 22;
 			if (GUI.Button (new Rect (Screen.width / 2-1000, Screen.height / 2-1000, 2000, 2000), "","finger")) {
