@@ -49,14 +49,11 @@ public class open5_1_l7 : MonoBehaviour
 			
 			if(Input.GetMouseButtonDown(0))
 			{
-				// 1
 				Ray myRay = Camera.main.ScreenPointToRay(Input.mousePosition);
 				RaycastHit myHit;
 				
-				// 2
 				if(Physics.Raycast(myRay, out myHit, 100))
 				{
-					// 3
 					if(myHit.collider.gameObject.tag == "Finish" )
 					{
 						if(myHit.collider.gameObject.name == "Ta5")
