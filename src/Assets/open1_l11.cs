@@ -92,9 +92,7 @@ public class open1_l11 : MonoBehaviour {
 						hit.collider.rigidbody.useGravity = true; 
 						
 						//замораживает анимацию объекта подложки, в вырезке для обезьяны 
-						Animator anime = Pare_1.GetComponent<Animator>();
-
-						anime.enabled = false;
+						Pare_1.GetComponent<Animator>().enabled = false;
 						
 						Destroy(t1_1.GetComponent("open1_1_l11"));// приращенный огонь отключаем
 						Destroy (GetComponent ("open1_l11"));
