@@ -35,11 +35,11 @@ public class Trigger : MonoBehaviour {
 				{
 					PlayerPrefs.SetFloat("UnlockLevel", 1.12f);
 				}
-				else if(GameManager.Silver)
+				else if(GameManager.Silver && PlayerPrefs.GetFloat("UnlockLevel") < 1.11f)
 				{
 					PlayerPrefs.SetFloat("UnlockLevel", 1.11f);
 				}
-				else
+				else if(PlayerPrefs.GetFloat("UnlockLevel") < 1.10f)
 				{
 					PlayerPrefs.SetFloat("UnlockLevel", 1.10f);
 				}

@@ -35,11 +35,11 @@ public class Trigger10 : MonoBehaviour {
 				{
 					PlayerPrefs.SetFloat("UnlockLevel10", 1.12f);
 				}
-				else if(GameManager10.Silver)
+				else if(GameManager10.Silver && PlayerPrefs.GetFloat("UnlockLevel10") < 1.11f)
 				{
 					PlayerPrefs.SetFloat("UnlockLevel10", 1.11f);
 				}
-				else
+				else if(PlayerPrefs.GetFloat("UnlockLevel10") < 1.10f)
 				{
 					PlayerPrefs.SetFloat("UnlockLevel10", 1.10f);
 				}

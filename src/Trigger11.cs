@@ -35,11 +35,11 @@ public class Trigger11 : MonoBehaviour {
 				{
 					PlayerPrefs.SetFloat("UnlockLevel11", 1.12f);
 				}
-				else if(GameManager11.Silver)
+				else if(GameManager11.Silver && PlayerPrefs.GetFloat("UnlockLevel11") < 1.11f)
 				{
 					PlayerPrefs.SetFloat("UnlockLevel11", 1.11f);
 				}
-				else
+				else if(PlayerPrefs.GetFloat("UnlockLevel11") < 1.10f)
 				{
 					PlayerPrefs.SetFloat("UnlockLevel11", 1.10f);
 				}

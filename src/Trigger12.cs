@@ -35,11 +35,11 @@ public class Trigger12 : MonoBehaviour {
 				{
 					PlayerPrefs.SetFloat("UnlockLevel12", 1.12f);
 				}
-				else if(GameManager12.Silver)
+				else if(GameManager12.Silver && PlayerPrefs.GetFloat("UnlockLevel12") < 1.11f)
 				{
 					PlayerPrefs.SetFloat("UnlockLevel12", 1.11f);
 				}
-				else
+				else if(PlayerPrefs.GetFloat("UnlockLevel12") < 1.10f)
 				{
 					PlayerPrefs.SetFloat("UnlockLevel12", 1.10f);
 				}

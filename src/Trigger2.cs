@@ -35,11 +35,11 @@ public class Trigger2 : MonoBehaviour {
 				{
 					PlayerPrefs.SetFloat("UnlockLevel2", 1.12f);
 				}
-				else if(GameManager2.Silver)
+				else if(GameManager2.Silver && PlayerPrefs.GetFloat("UnlockLevel2") < 1.11f)
 				{
 					PlayerPrefs.SetFloat("UnlockLevel2", 1.11f);
 				}
-				else
+				else if(PlayerPrefs.GetFloat("UnlockLevel2") < 1.10f)
 				{
 					PlayerPrefs.SetFloat("UnlockLevel2", 1.10f);
 				}

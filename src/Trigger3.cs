@@ -35,11 +35,11 @@ public class Trigger3 : MonoBehaviour {
 				{
 					PlayerPrefs.SetFloat("UnlockLevel3", 1.12f);
 				}
-				else if(GameManager3.Silver)
+				else if(GameManager3.Silver && PlayerPrefs.GetFloat("UnlockLevel3") < 1.11f)
 				{
 					PlayerPrefs.SetFloat("UnlockLevel3", 1.11f);
 				}
-				else
+				else if(PlayerPrefs.GetFloat("UnlockLevel3") < 1.10f)
 				{
 					PlayerPrefs.SetFloat("UnlockLevel3", 1.10f);
 				}

@@ -35,11 +35,11 @@ public class Trigger4 : MonoBehaviour {
 				{
 					PlayerPrefs.SetFloat("UnlockLevel4", 1.12f);
 				}
-				else if(GameManager4.Silver)
+				else if(GameManager4.Silver && PlayerPrefs.GetFloat("UnlockLevel4") < 1.11f)
 				{
 					PlayerPrefs.SetFloat("UnlockLevel4", 1.11f);
 				}
-				else
+				else if(PlayerPrefs.GetFloat("UnlockLevel4") < 1.10f)
 				{
 					PlayerPrefs.SetFloat("UnlockLevel4", 1.10f);
 				}

@@ -35,11 +35,11 @@ public class Trigger5 : MonoBehaviour {
 				{
 					PlayerPrefs.SetFloat("UnlockLevel5", 1.12f);
 				}
-				else if(GameManager5.Silver)
+				else if(GameManager5.Silver && PlayerPrefs.GetFloat("UnlockLevel5") < 1.11f)
 				{
 					PlayerPrefs.SetFloat("UnlockLevel5", 1.11f);
 				}
-				else
+				else if(PlayerPrefs.GetFloat("UnlockLevel5") < 1.10f)
 				{
 					PlayerPrefs.SetFloat("UnlockLevel5", 1.10f);
 				}

@@ -35,11 +35,11 @@ public class Trigger6 : MonoBehaviour {
 				{
 					PlayerPrefs.SetFloat("UnlockLevel6", 1.12f);
 				}
-				else if(GameManager6.Silver)
+				else if(GameManager6.Silver && PlayerPrefs.GetFloat("UnlockLevel6") < 1.11f)
 				{
 					PlayerPrefs.SetFloat("UnlockLevel6", 1.11f);
 				}
-				else
+				else if(PlayerPrefs.GetFloat("UnlockLevel6") < 1.10f)
 				{
 					PlayerPrefs.SetFloat("UnlockLevel6", 1.10f);
 				}

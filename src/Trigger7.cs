@@ -35,11 +35,11 @@ public class Trigger7 : MonoBehaviour {
 				{
 					PlayerPrefs.SetFloat("UnlockLevel7", 1.12f);
 				}
-				else if(GameManager7.Silver)
+				else if(GameManager7.Silver && PlayerPrefs.GetFloat("UnlockLevel7") < 1.11f)
 				{
 					PlayerPrefs.SetFloat("UnlockLevel7", 1.11f);
 				}
-				else
+				else if(PlayerPrefs.GetFloat("UnlockLevel7") < 1.10f)
 				{
 					PlayerPrefs.SetFloat("UnlockLevel7", 1.10f);
 				}

@@ -57,6 +57,7 @@ public class open2_1_l1 : MonoBehaviour {
                         pare.light.color = Color.green;
                         Destroy(pare.light, 2f);
                         Destroy(light, 2f);
+                        audio.PlayOneShot(getPare, 2.1f);
                         Destroy(pare.GetComponent("open2_l1"));
                         Destroy(GetComponent("open2_1_l1"));
 

@@ -67,6 +67,7 @@ public class open2_l1 : MonoBehaviour {
 						
 					   Destroy(pare.light,2f);
 					   Destroy(light,2f);
+					   audio.PlayOneShot(getPare,2.1f);
 					  
 					  
 				      Destroy(pare.GetComponent("open2_1_l1"));

@@ -70,6 +70,7 @@ public class LevelSelectTests
 		Game game = new Game("ru");
 		Assert.Contains("Google Play Games (stand-in): activated", game.Do("load SaveLoad"));
 		Assert.Contains("\"Счет:\\n 0\"", game.Do("wait 1.5"));
+		Assert.Contains("Label [label] \"Игрок:\"", game.Shown);
 		Assert.Contains("Unity Analytics (stand-in): started", game.Do("press left_menu_back"));
 	}
 }

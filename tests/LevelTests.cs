@@ -8,10 +8,12 @@ public class LevelTests
 	public void WinningLevelOneSavesItsRune()
 	{
 		Game game = new Game();
-		game.Do("load Level1", "tap Ta1", "tap Ta1_1", "wait 2");
+		Assert.Contains("-- sound getPare on Ta1", game.Do("load Level1", "tap Ta1", "tap Ta1_1"));
+		game.Do("wait 2");
 		Assert.Contains("Label [leftbot] \"2/4\"", game.Shown);
 		Assert.Contains("Label [leftmid] \"2/10\"", game.Shown);
-		Assert.Contains("Good job!", game.Do("tap Ta2", "tap Ta2_1", "wait 2"));
+		Assert.Contains("-- sound getPare on Ta2_1", game.Do("tap Ta2_1", "tap Ta2"));
+		Assert.Contains("Good job!", game.Do("wait 2"));
 		Assert.Contains("Label [leftbot] \"4/4\"", game.Shown);
 		float score = PlayerPrefs.GetFloat("score");
 		game.Do("wait 3");
@@ -21,17 +23,21 @@ public class LevelTests
 		Assert.Equal(1.12f, PlayerPrefs.GetFloat("UnlockLevel"));
 		Assert.Contains("UnlockLevel\tfloat\t1.12", System.IO.File.ReadAllText(game.Prefs));
 		Assert.True(PlayerPrefs.GetFloat("savedscores") > 0);
+		game.Do("load SaveLoad", "wait 0.1");
+		Assert.Equal(PlayerPrefs.GetFloat("savedscores"), PlayerPrefs.GetFloat("totalact1"));
 	}
 
 	[Fact]
 	public void TheRuneFollowsTapsAndTime()
 	{
 		Game game = new Game();
-		game.Do("load Level1", "tap Ta1", "tap Ta1_1", "wait 2", "wait 14", "tap Ta2", "tap Ta2_1", "wait 2");
-		Assert.Equal(1.11f, PlayerPrefs.GetFloat("UnlockLevel"));
-		game.Do("press finger", "wait 1", "load Level1", "tap Ta1", "tap Ta2", "tap Ta1", "tap Ta1_1", "wait 2", "tap Ta2", "tap Ta2_1", "wait 2");
+		game.Do("load Level1", "tap Ta1", "tap Ta2", "tap Ta1", "tap Ta1_1", "wait 2", "tap Ta2", "tap Ta2_1", "wait 2");
 		Assert.Equal(1.10f, PlayerPrefs.GetFloat("UnlockLevel"));
 		Assert.Equal(1, PlayerPrefs.GetInt("LevelSave"));
+		game.Do("press finger", "wait 1", "load Level1", "tap Ta1", "tap Ta1_1", "wait 2", "wait 14", "tap Ta2", "tap Ta2_1", "wait 2");
+		Assert.Equal(1.11f, PlayerPrefs.GetFloat("UnlockLevel"));
+		game.Do("press finger", "wait 1", "load Level1", "tap Ta1", "tap Ta2", "tap Ta1", "tap Ta1_1", "wait 2", "tap Ta2", "tap Ta2_1", "wait 2");
+		Assert.Equal(1.11f, PlayerPrefs.GetFloat("UnlockLevel"));
 	}
 
 	[Fact]
@@ -84,5 +90,10 @@ public class LevelTests
 		game.Do("wait 1.5");
 		Assert.True(GameManager.LevelDoneC);
 		Assert.NotNull(GameObject.Find("PauseMesh"));
+		game.Do("load Level11");
+		GUIStyle taps = GameObject.Find("GameManager").GetComponent<GameManager11>().skin.GetStyle("leftmid");
+		for (int i = 0; i < 26; i++)
+			game.Do("tap Ta1");
+		Assert.Equal(Color.red, taps.normal.textColor);
 	}
 }

@@ -44,6 +44,15 @@ public class SlipTests
 		Assert.Null(GameObject.Find("Ta6").GetComponent("open6_l11"));
 	}
 
+	[Fact]
+	public void AGroupCardStopsItsOwnAnimator()
+	{
+		Game game = new Game();
+		game.Do("load Level7", "tap Ta2_1", "tap Ta2_2", "wait 0.1");
+		Assert.False(GameObject.Find("Ta2_1").GetComponent<Animator>().enabled);
+		Assert.True(GameObject.Find("Ta2").GetComponent<Animator>().enabled);
+	}
+
 	[Theory]
 	[InlineData("Level3")]
 	[InlineData("Level9")]

@@ -92,7 +92,7 @@ public class GameManager11 : MonoBehaviour {
 		GUI.Label (new Rect (0, 180, 246f, 50), "","leftico");
 		GUI.Label (new Rect (0, 230, 246f, 62), "","leftunder");
 
-		if (ClickCount11 > 30) {
+		if (ClickCount11 > 25) {
 			skin.GetStyle ("leftmid").normal.textColor= warningcolor;
 		}else
 		{ 

@@ -73,6 +73,7 @@ public class open1_l1 : MonoBehaviour {
 						
 						Destroy(pare.light,2);
 						Destroy(light,2);
+						audio.PlayOneShot(getPare,2.1f);
 						
 						
 						Destroy(pare.GetComponent("open1_1_l1"));// приращенный огонь отключаем

@@ -100,7 +100,7 @@ public class open2_1_l7 : MonoBehaviour {
 							rigidbody.useGravity=true;
 							hit.collider.rigidbody.useGravity=true;
 							
-							Pare.GetComponent<Animator>().enabled=false;
+							Pare_1.GetComponent<Animator>().enabled=false;
 							Pare_2.GetComponent<Animator>().enabled=false;
 							
 							Destroy(t1_2.GetComponent("open2_2_l7"));
@@ -130,7 +130,7 @@ public class open2_1_l7 : MonoBehaviour {
 							rigidbody.useGravity=true;
 							hit.collider.rigidbody.useGravity=true;
 							
-							Pare.GetComponent<Animator>().enabled=false;
+							Pare_1.GetComponent<Animator>().enabled=false;
 							Pare_3.GetComponent<Animator>().enabled=false;
 							
 							Destroy(t1_3.GetComponent("open2_3_l7"));

@@ -146,7 +146,7 @@ public class SaveLoad : MonoBehaviour
         unlocklevel2 = PlayerPrefs.GetFloat("UnlockLevel2");
         gold = PlayerPrefs.GetInt("gold");
         silver = PlayerPrefs.GetInt("silver");
-        bronze = PlayerPrefs.GetInt("bronze2");
+        bronze = PlayerPrefs.GetInt("bronze");
         gold2 = PlayerPrefs.GetInt("gold2");
         silver2 = PlayerPrefs.GetInt("silver2");
         bronze2 = PlayerPrefs.GetInt("bronze2");
@@ -166,7 +166,7 @@ public class SaveLoad : MonoBehaviour
         total += PlayerPrefs.GetFloat("savedscores4") + PlayerPrefs.GetFloat("savedscores3") + PlayerPrefs.GetFloat("savedscores2") + PlayerPrefs.GetFloat("savedscores");
         total2 += PlayerPrefs.GetFloat("savedscores6") + PlayerPrefs.GetFloat("savedscores5") + PlayerPrefs.GetFloat("savedscores7");
         total3 += PlayerPrefs.GetFloat("savedscores8") + PlayerPrefs.GetFloat("savedscores9") + PlayerPrefs.GetFloat("savedscores10") + PlayerPrefs.GetFloat("savedscores11") + PlayerPrefs.GetFloat("savedscores12");
-        totalact1 += PlayerPrefs.GetFloat("total3") + PlayerPrefs.GetFloat("total2") + PlayerPrefs.GetFloat("total");
+        totalact1 += total3 + total2 + total;
 
         unlocklevel5 = PlayerPrefs.GetFloat("UnlockLevel5");
         savedscores5 = PlayerPrefs.GetFloat("savedscores5");
@@ -713,7 +713,7 @@ public class SaveLoad : MonoBehaviour
 				{
 					GUI.Label(new Rect(Screen.width/2 - 137, Screen.height/2 + 280, 274, 62), "Akt 1: \n"+PlayerPrefs.GetFloat("total"), "best_hi");
 				}
-				if(PlayerPrefs.GetInt("train")==3 && PlayerPrefs.GetInt("ru")==1)
+				if(PlayerPrefs.GetInt("ru")==1)
 				{
 					GUI.Label(new Rect(Screen.width/2 - 120, Screen.height/2 - 250, 274, 62), "Игрок:"+PlayerPrefs.GetString("Stored Name"));
 				}
